@@ -1,0 +1,10 @@
+namespace ClinicApp.PL
+{
+    public class ReportDataSet
+    {
+        public ReportDataSet()
+        {
+            
+        }
+    }
+}

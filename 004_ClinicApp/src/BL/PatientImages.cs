@@ -1,0 +1,10 @@
+using System;
+
+namespace ClinicApp.DBC
+{
+    public class PatientImages
+    {
+        public String imgPath;
+        public String imgNote;
+    }
+}
