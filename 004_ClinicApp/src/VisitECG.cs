@@ -8,8 +8,8 @@ using System.IO;
 using System.Linq;
 using System.Drawing.Imaging;
 using CrystalDecisions.CrystalReports.Engine;
-using ClinicApp.BL;
-using ClinicApp.DAL;
+using BL;
+using DAL;
 using ClinicApp.DBC;
 
 namespace ClinicApp.PL

@@ -5,7 +5,7 @@ using System.IO;
 namespace XMLTools
 
 {
-    class XMLObjects
+    public class XMLObjects
     {
         public static string SerializeObject<T>(T value)
         {
@@ -40,6 +40,30 @@ namespace XMLTools
             }
             else
                 return default(T);
+        }
+
+        /// <summary>
+        /// Deserializes the XML only when its root element is rootName (one column holds objects of several types);
+        /// otherwise, or when it is empty or not XML, returns null.
+        /// </summary>
+        public static T DeserializeObjectWithCheck<T>(string xml, string rootName)
+        where T : class
+        {
+            if (string.IsNullOrEmpty(xml))
+                return null;
+            try
+            {
+                using (System.Xml.XmlReader reader = System.Xml.XmlReader.Create(new StringReader(xml)))
+                {
+                    if (reader.MoveToContent() != System.Xml.XmlNodeType.Element || reader.LocalName != rootName)
+                        return null;
+                }
+            }
+            catch (System.Xml.XmlException)
+            {
+                return null;
+            }
+            return DeserializeObject<T>(xml);
         }
     }
 }

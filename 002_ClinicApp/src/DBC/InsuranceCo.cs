@@ -1,4 +1,4 @@
-using ClinicApp.BL;
+using BL;
 using DAL;
 using System;
 using System.Data;

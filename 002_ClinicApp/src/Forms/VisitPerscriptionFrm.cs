@@ -1,5 +1,5 @@
-using ClinicApp.BL;
-using ClinicApp.DAL;
+using BL;
+using DAL;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using ClinicApp.DAL;
-using ClinicApp.BL;
+using DAL;
+using BL;
 
 
 namespace ClinicApp.DBC

@@ -1,7 +1,7 @@
 using System;
 using System.Data;
-using ClinicApp.DAL;
-using ClinicApp.BL;
+using DAL;
+using BL;
 
 
 namespace ClinicApp.DBC

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Data.Common;
-using ClinicApp.BL;
+using BL;
 using System.IO;
 
 namespace ClinicApp.PL

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using ClinicApp.BL;
+using BL;
 using System.Drawing.Imaging;
 using System.Linq;
 using System.IO;

@@ -1,9 +1,9 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using ClinicApp.DAL;
+using DAL;
 using ClinicApp.DBC;
-using ClinicApp.BL;
+using BL;
 
 namespace ClinicApp.PL
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using ClinicApp.DBC;
-using ClinicApp.BL;
+using BL;
 using System.Diagnostics;
 
 namespace ClinicApp.PL

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using ClinicApp.DAL;
+using DAL;
 
 namespace ClinicApp.DBC
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using BLTlsLib;
+using BL;
 using AdminTools.CommonUtilities;
 
 namespace ClinicApp.PL

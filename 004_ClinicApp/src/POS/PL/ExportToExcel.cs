@@ -3,10 +3,10 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
-using SysVLib;
-using ClinicApp.BL;
+using DAL;
+using BL;
 using ClinicApp.DBC;
-using ClinicApp.DAL;
+using DAL;
 using System.Linq;
 using System.IO;
 

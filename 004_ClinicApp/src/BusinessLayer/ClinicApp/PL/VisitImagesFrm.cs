@@ -6,7 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using BL;
-using ClinicApp.DAL;
+using DAL;
 using ClinicApp.DBC;
 using System.Drawing.Imaging;
 using System.Data.SqlClient;

@@ -7,7 +7,7 @@ using AdminTools.CommonUtilities;
 using ClinicApp.Properties;
 using System.Linq;
 using ClinicApp.DBC;
-using ClinicApp.BL;
+using BL;
 using DAL;
 using ClinicApp.PL.Reports.CrystalReport;
 using ClinicApp.PL.Reports;

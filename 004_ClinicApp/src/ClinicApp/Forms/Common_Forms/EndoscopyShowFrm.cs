@@ -4,8 +4,8 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using System.IO;
-using ClinicApp.BL;
-using ClinicApp.DAL;
+using BL;
+using DAL;
 using ClinicApp.DBC;
 using ClinicApp.PL;
 

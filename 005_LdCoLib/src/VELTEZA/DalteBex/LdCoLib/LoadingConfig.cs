@@ -2,6 +2,7 @@ using ActivationApp;
 using BL;
 using DAL;
 using Encryption;
+using SCITCryptographer = Encryption.BRAMERELCryptographer;
 using System;
 using System.IO;
 

@@ -2,7 +2,7 @@ using AdminTools.CommonUtilities;
 using BL;
 using ClinicApp.DBC;
 using DAL;
-using LdCoLib;
+using LoadingApp;
 using System;
 using System.Collections.Generic;
 using System.Data;

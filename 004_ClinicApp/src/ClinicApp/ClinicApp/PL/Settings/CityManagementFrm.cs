@@ -3,7 +3,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using ClinicApp.DBC;
-using ClinicApp.BL;
+using BL;
 namespace ClinicApp.PL
 {
     public partial class CityManagementFrm : Form

@@ -4,8 +4,8 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using System.IO;
-using ClinicApp.BL;
-using ClinicApp.DAL;
+using BL;
+using DAL;
 namespace ClinicApp.PL
 {
     public partial class AppSettingFrm : Form
