@@ -13,21 +13,21 @@ namespace DAL
         public static string _APP_NAME = "";
         public static bool _PRINT_PREVIEW = true;
 
-        public static string _APP_TYPE = "";
+        public static string _APP_TYPE = "Visit";
         public static string _APP_NS = "ClinicApp.DBC.";
         public static string _APP_CLASS = _APP_NS + _APP_TYPE;
-        public static string _VISIT_TYPE = "";
+        public static string _VISIT_TYPE = "VisitFrm";
         public static string _VISIT_NS = "ClinicApp.PL.";
         public static string _VISIT_CLASS = _VISIT_NS + _VISIT_TYPE;
 
-        public static string _CLINIC_TYPE = "";
+        public static string _CLINIC_TYPE = "all";
         public const string _DB_Settings = "db_Settings";
         public const string _APP_Settings = "app_Settings";
         public static string _CONNECTION_DBA = @"Provider=SQLOLEDB ; Data Source =.\SQLEXPRESS ;Initial Catalog= ClinicDb ; Integrated Security=SSPI;";
         public static string _CONNECTION_MANAGER = string.Empty;
         public static string _CONNECTION = @"Provider=SQLOLEDB ; Data Source =.\SQLEXPRESS ;Initial Catalog= ClinicDb ; Integrated Security=SSPI;";
-        public static string _PROVIDER = string.Empty;
-        public static string _DBMS = string.Empty;
+        public static string _PROVIDER = "SQLOLEDB";
+        public static string _DBMS = @".\SQLEXPRESS";
         public static string _DATABASE = "ClinicDb";
         public static string _DISPLAY_DATABASE = string.Empty;
         public static string _DB_MANAGER = "DB_Manager";

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using AdminTools;
+using CommonUtilities = AdminTools.CommonUtilities;
 using BL;
 namespace ClinicApp.PL
 {           

@@ -1,0 +1,268 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+using BL;
+using DAL;
+using ClinicApp.DBC;
+
+namespace ClinicApp.PL
+{
+    /// <summary>
+    /// The main window: the patient list (search, delete) and one menu that reaches every top-level screen;
+    /// screens that need a patient take the one selected in the list.
+    /// </summary>
+    public class MainFrm : Form
+    {
+        public MenuStrip menu = new MenuStrip();
+        public TextBox txt_searchName = new TextBox();
+        public TextBox txt_searchID = new TextBox();
+        public DateTimePicker dtp_searchDate = new DateTimePicker();
+        public Button btn_search = new Button();
+        public DataGridView dgv_patients = new DataGridView();
+        private TextLabelTools tlt = new TextLabelTools();
+        private bool ar = System_Varibles._CULTURE == "ar";
+        // header label of each column of Patient.GetAllPatientsAsDataTable, in the order of the _PATIENT_TABLE_COLUMNS_VIEW mask
+        private static readonly int[] headerLabels = { 33, 56, 77, 57, 78, 58, 59, 79, 80, 60, 61, 62, 81, 66, 82, 83, 84, 63, 64, 65, 85, 86 };
+
+        public MainFrm()
+        {
+            Text = System_Varibles._CULTURE == "ar" ? "العيادة" : "Clinic";
+            WindowState = FormWindowState.Maximized;
+            ClientSize = new Size(1000, 600);
+            Panel search = new Panel { Dock = DockStyle.Top, Height = 40 };
+            dtp_searchDate.ShowCheckBox = true;
+            dtp_searchDate.Checked = false;
+            dtp_searchDate.Format = DateTimePickerFormat.Short;
+            btn_search.Text = T("بحث", "Search");
+            Control[] row = { new Label { Text = T("اسم المريض", "Patient name"), AutoSize = true }, txt_searchName,
+                new Label { Text = T("تاريخ الزيارة الأولى", "First visit"), AutoSize = true }, dtp_searchDate,
+                new Label { Text = T("الرقم", "ID"), AutoSize = true }, txt_searchID, btn_search };
+            int x = 8;
+            foreach (Control c in row)
+            {
+                c.Location = new Point(x, c is Label ? 12 : 8);
+                if (c == txt_searchName) c.Width = 200;
+                if (c == txt_searchID) c.Width = 60;
+                search.Controls.Add(c);
+                x += (c is Label ? c.PreferredSize.Width : c.Width) + 6;
+            }
+            btn_search.Click += (s, e) => FillPatients();
+            txt_searchName.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) FillPatients(); };
+            dgv_patients.Dock = DockStyle.Fill;
+            MyTools.InitialGridView(dgv_patients);
+            dgv_patients.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) OpenPatient("update"); };
+            dgv_patients.KeyDown += (s, e) => { if (e.KeyCode == Keys.Delete) DeleteSelectedPatient(); };
+            Controls.Add(dgv_patients);
+            Controls.Add(search);
+            Controls.Add(menu);
+            MainMenuStrip = menu;
+            BuildMenu();
+            new AdminTools.CommonUtilities.CultureLanguageTools().SetCurrentCulture(this);
+            FillPatients();
+        }
+
+        private string T(string arabic, string english)
+        {
+            return ar ? arabic : english;
+        }
+
+        #region -------------------------- menu --------------------------
+
+        private ToolStripMenuItem Menu(string arabic, string english)
+        {
+            ToolStripMenuItem m = new ToolStripMenuItem(T(arabic, english));
+            menu.Items.Add(m);
+            return m;
+        }
+
+        private void Item(ToolStripMenuItem parent, string arabic, string english, Action action)
+        {
+            ToolStripMenuItem item = new ToolStripMenuItem(T(arabic, english));
+            item.Click += (s, e) => action();
+            parent.DropDownItems.Add(item);
+        }
+
+        /// <summary>Shows the form modally, then refreshes the patient list.</summary>
+        private void Show(Form f)
+        {
+            using (f)
+                f.ShowDialog(this);
+            FillPatients();
+        }
+
+        /// <summary>Runs the action with the selected patient's ID, or says that a patient must be chosen.</summary>
+        private void WithPatient(Action<int> action)
+        {
+            int id = SelectedPatientID();
+            if (id < 0)
+                MessageBox.Show(T("اختر مريضاً من القائمة", "Choose a patient in the list"), Text);
+            else
+                action(id);
+        }
+
+        private void BuildMenu()
+        {
+            ToolStripMenuItem file = Menu("ملف", "File");
+            Item(file, "تهيئة الاتصال", "Database connection", () => Show(new AdminTools.DbConnectionForm()));
+            Item(file, "نسخة احتياطية للبيانات", "Back up the database", BackupDialog);
+            Item(file, "استرجاع نسخة احتياطية", "Restore a backup", RestoreDialog);
+            Item(file, "إعدادات عامة", "Settings", () => Show(new AppSettingFrm()));
+            Item(file, "إدارة الحسابات", "User accounts", () => Show(new UserAccountManagement()));
+            Item(file, "خروج", "Exit", Close);
+
+            ToolStripMenuItem patients = Menu("المرضى", "Patients");
+            Item(patients, "مريض جديد", "New patient", () => OpenPatient("New"));
+            Item(patients, "تعديل بطاقة المريض", "Edit patient", () => OpenPatient("update"));
+            Item(patients, "زيارة جديدة", "New visit", () => WithPatient(id => Show(NewVisitForm(id))));
+            Item(patients, "زيارات سابقة", "Patient's visits", () => WithPatient(id => Show(new VisitShowFrm { PId = id })));
+            Item(patients, "الصور الشعاعية", "Patient's images", () => WithPatient(id => Show(new AikoShowFrm { PID = id })));
+            Item(patients, "التنظير", "Patient's endoscopy", () => WithPatient(id => Show(new EndoscopyShowFrm { PID = id })));
+            Item(patients, "حسابات المريض", "Patient's payments", () => WithPatient(id => Show(new VisitPaymentsShowFrm { PID = id })));
+            Item(patients, "حذف المريض", "Delete patient", DeleteSelectedPatient);
+
+            Item(Menu("المواعيد", "Appointments"), "المواعيد", "Appointments", () => Show(new AppointmentFrm()));
+
+            ToolStripMenuItem accounts = Menu("الحسابات", "Accounts");
+            Item(accounts, "حسابات العيادة", "Clinic accounts", () => Show(new VisitPaymentsShowFrm()));
+            Item(accounts, "إضافة مصروف للعيادة", "Add clinic expense", () => Show(new AddClinicOutLay { form_mode = "New" }));
+            Item(accounts, "العمليات الجراحية", "Surgeries", () => Show(new SurgeryAllShowFrm()));
+
+            ToolStripMenuItem lists = Menu("البيانات الأساسية", "Lists");
+            Item(lists, "الأدوية", "Drugs", () => Show(new DrugsManagementFrm()));
+            Item(lists, "التحاليل", "Lab analyses", () => Show(new AnalysisFrm()));
+            Item(lists, "اللقاحات", "Vaccines", () => Show(new VaccineManagementFrm()));
+            Item(lists, "المشافي", "Hospitals", () => Show(new HospitalFrm()));
+            Item(lists, "المحافظات", "Governorates", () => Show(new CityManagementFrm()));
+            Item(lists, "المدن", "Cities", () => Show(new TownManagementFrm()));
+            Item(lists, "شركات التأمين", "Insurance companies", () => Show(new InsuranceCoManagementFrm()));
+            Item(lists, "شرائح المعاينة", "Visit price slices", () => Show(new VisitPriceSliceManagement()));
+            Item(lists, "تفاصيل حساب الزيارة", "Visit payment details", () => Show(new PaymentDetailsManagementFrm()));
+            Item(lists, "أنواع المصاريف", "Expense types", () => Show(new ValuesManagementFrm { form_type = "OutLayType" }));
+            Item(lists, "أنواع الصور", "Image types", () => Show(new ValuesManagementFrm { form_type = "EyeImgType" }));
+            Item(lists, "أنواع العدسات", "Lens types", () => Show(new ValuesManagementFrm { form_type = "LensType" }));
+            Item(lists, "إجراءات الزيارة", "Visit actions", () => Show(new ValuesManagementFrm { form_type = "ActionType" }));
+            Item(lists, "شرائح المراجعة", "Review slices", () => Show(new ValuesManagementFrm { form_type = "ActionArea" }));
+            Item(lists, "قاموس الكلمات", "Word dictionary", () => Show(new VisitSpecManagementFrm()));
+
+            Item(Menu("مساعدة", "Help"), "مساعدة", "Help", () => Show(new HelpFrm()));
+        }
+
+        #endregion
+
+        #region -------------------------- patients --------------------------
+
+        public int SelectedPatientID()
+        {
+            if (dgv_patients.CurrentRow == null || dgv_patients.CurrentRow.Index < 0)
+                return -1;
+            return Convert.ToInt32(dgv_patients.CurrentRow.Cells["pID"].Value);
+        }
+
+        /// <summary>The patient list: the newest patients (_ROWS_DISPLAY_COUNT), or those the search fields match.</summary>
+        public void FillPatients()
+        {
+            bool filtered = txt_searchName.Text.Trim() != "" || txt_searchID.Text.Trim() != "" || dtp_searchDate.Checked;
+            DataTable dt = filtered
+                ? Patient.GetFilteredPatients(txt_searchName.Text, dtp_searchDate.Checked ? MyTools.GetDateTime(dtp_searchDate.Value.Date.ToString()) : "", txt_searchID.Text.Trim())
+                : Patient.GetAllPatientsAsDataTable(System_Varibles._ROWS_DISPLAY_COUNT);
+            dgv_patients.DataSource = dt;
+            string mask = System_Varibles._PATIENT_TABLE_COLUMNS_VIEW;
+            for (int i = 0; i < dgv_patients.Columns.Count; i++)
+            {
+                if (i < headerLabels.Length)
+                    dgv_patients.Columns[i].HeaderText = tlt.GetTextLabel(headerLabels[i]);
+                dgv_patients.Columns[i].Visible = i >= mask.Length || mask[i] == '1';
+            }
+        }
+
+        public void OpenPatient(string mode)
+        {
+            PatientFrm f = new PatientFrm { form_mode = mode, AdminRole = IsAdmin() };
+            if (mode == "update")
+            {
+                f.patID = SelectedPatientID();
+                if (f.patID < 0)
+                {
+                    f.Dispose();
+                    WithPatient(id => { });
+                    return;
+                }
+            }
+            Show(f);
+        }
+
+        /// <summary>The logged-in account has the type of account 1, the system's administrator (see UserAccountManagement).</summary>
+        public static bool IsAdmin()
+        {
+            UserAccount admin = UserAccount.GetUserAccountById(1);
+            return admin != null && admin.Type == System_Varibles._USER_TYPE;
+        }
+
+        /// <summary>The visit form of this clinic (System_Varibles._VISIT_CLASS) for a new visit of the patient.</summary>
+        public static Form NewVisitForm(int patientID)
+        {
+            Form f = (Form)Activator.CreateInstance(Type.GetType(System_Varibles._VISIT_CLASS));
+            f.Tag = new List<string> { "New", patientID.ToString() };
+            return f;
+        }
+
+        public void DeleteSelectedPatient()
+        {
+            WithPatient(id =>
+            {
+                if (MessageBox.Show(T("هل تريد حذف المريض مع زياراته ومواعيده؟", "Delete the patient with the patient's visits and appointments?"), Text, MessageBoxButtons.YesNo) != DialogResult.Yes)
+                    return;
+                if (Visit.DeleteVisitByPatientID(id) && Appointment.DeleteAppointmentByPatientID(id) && Patient.DeletePatient(id))
+                    MessageBox.Show(tlt.GetTextLabel(3));
+                else
+                    MessageBox.Show(tlt.GetTextLabel(39));
+                FillPatients();
+            });
+        }
+
+        #endregion
+
+        #region -------------------------- backup and restore --------------------------
+
+        public bool Backup(string path)
+        {
+            return DbCreation.BackupDbToDisk(System_Varibles._DATABASE, path);
+        }
+
+        public bool Restore(string path)
+        {
+            TransDB.Instance.Dispose();
+            bool done = DbCreation.RestoreDbFromDisk(System_Varibles._DATABASE, path, DbCreation.Is_DB_Exist(System_Varibles._DATABASE));
+            FillPatients();
+            return done;
+        }
+
+        private void BackupDialog()
+        {
+            using (SaveFileDialog d = new SaveFileDialog { Filter = "Backup (*.bak)|*.bak", FileName = System_Varibles._DATABASE + ".bak" })
+            {
+                if (Directory.Exists(System_Varibles._URL_BACKUP_FILES))
+                    d.InitialDirectory = System_Varibles._URL_BACKUP_FILES;
+                if (d.ShowDialog(this) == DialogResult.OK)
+                    MessageBox.Show(Backup(d.FileName) ? T("تم حفظ النسخة الاحتياطية", "The backup is saved") : T("لم يتم حفظ النسخة الاحتياطية", "The backup failed"), Text);
+            }
+        }
+
+        private void RestoreDialog()
+        {
+            using (OpenFileDialog d = new OpenFileDialog { Filter = "Backup (*.bak)|*.bak" })
+            {
+                if (Directory.Exists(System_Varibles._URL_BACKUP_FILES))
+                    d.InitialDirectory = System_Varibles._URL_BACKUP_FILES;
+                if (d.ShowDialog(this) == DialogResult.OK
+                    && MessageBox.Show(T("ستحل النسخة محل البيانات الحالية. متابعة؟", "The backup will replace the current data. Go on?"), Text, MessageBoxButtons.YesNo) == DialogResult.Yes)
+                    MessageBox.Show(Restore(d.FileName) ? T("تم استرجاع النسخة الاحتياطية", "The backup is restored") : T("لم يتم استرجاع النسخة الاحتياطية", "The restore failed"), Text);
+            }
+        }
+
+        #endregion
+    }
+}
