@@ -251,6 +251,7 @@ namespace ClinicApp.PL
 
         private void AnalysisFrm_Load(object sender, EventArgs e)
         {
+            CheckDemo();
             CreatDgvColumns();
             FillDgvData();
         }

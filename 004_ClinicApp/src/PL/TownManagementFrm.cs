@@ -134,6 +134,7 @@ namespace ClinicApp.PL
 
         private void TownManagementFrm_Load(object sender, EventArgs e)
         {
+            CheckDemo();
             CreatDgvColumns();
             FillComboboxByData();
             FillTownDGV();

@@ -127,6 +127,7 @@ namespace ClinicApp.PL
         #region Control Events
         private void VisitPriceSliceManagement_Load(object sender, EventArgs e)
         {
+            CheckDemo();
             CreatDgvColumns();
             FillSliceDGV();
             btn_new.PerformClick();

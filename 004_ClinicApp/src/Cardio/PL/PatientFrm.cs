@@ -233,6 +233,7 @@ namespace ClinicApp.PL
 
         private void PatientFrm_Load(object sender, EventArgs e)
         {        
+            CheckDemo();
             FillComboboxByData();
             
             switch (DAL.System_Varibles._CLINIC_TYPE)

@@ -151,6 +151,7 @@ namespace ClinicApp.PL
 
         private void HospitalFrm_Load(object sender, EventArgs e)
         {
+            CheckDemo();
             CreatDgvColumns();
             FillComboboxByData();
             FillHospitalDGV();

@@ -124,6 +124,7 @@ namespace ClinicApp.PL
 
         private void InsuranceCoFrm_Load(object sender, EventArgs e)
         {
+            CheckDemo();
             CreatDgvColumns();
             FillInsuranceCoDGV();
             this.btn_new.PerformClick();

@@ -158,6 +158,7 @@ namespace ClinicApp.PL
 
         private void UserAccountManagement_Load(object sender, EventArgs e)
         {
+            CheckDemo();
             CreatDgvColumns();
 
             FillComboboxByData();

@@ -93,6 +93,7 @@ namespace ClinicApp.PL
         #region Events
         private void AddClinicOutLay_Load(object sender, EventArgs e)
         {
+            CheckDemo();
 
             FillComboboxByData();           
             switch (form_mode)

@@ -146,6 +146,7 @@ namespace ClinicApp.PL
         //=================== Event Handler ..... ======================
         private void DrugsManagementFrm_Load(object sender, EventArgs e)
         {
+            CheckDemo();
             CreatDgvColumns();
             FillDrugDGV("");
             btn_drugNew.PerformClick();

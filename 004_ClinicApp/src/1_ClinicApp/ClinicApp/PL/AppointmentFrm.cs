@@ -366,6 +366,7 @@ namespace ClinicApp.PL
 
         private void AppointmentFrm_Load(object sender, EventArgs e)
         {
+            CheckDemo();
             mc_appDate.Location = new System.Drawing.Point(cbx_patName.Location.X, mc_appDate.Location.Y);
             
             CreatDgvColumns();

@@ -467,6 +467,7 @@ namespace ClinicApp.PL
 
         private void PediatricsVisitFrm_Load(object sender, EventArgs e)
         {
+            CheckDemo();
             FillComboBoxData();
             if (culutre == "ar")
             {

@@ -96,6 +96,7 @@ namespace ClinicApp.PL
         }
         private void CityManagementFrm_Load(object sender, EventArgs e)
         { 
+            CheckDemo();
             CreatDgvColumns();
             FillCityDGV();
             btn_new.PerformClick();

@@ -141,6 +141,7 @@ namespace ClinicApp.PL
 
 		private void VaccineManagementFrm_Load(object sender, EventArgs e)
 		{
+			CheckDemo();
 			//create dataGridView columns
 			CreatDgvColumns();
 
