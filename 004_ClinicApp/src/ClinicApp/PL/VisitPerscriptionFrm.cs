@@ -679,7 +679,7 @@ namespace ClinicApp.PL
                     }
 
                     
-                    ClinicApp.PL.Reports.ReportDataSet rds = new PL.Reports.ReportDataSet();
+                    ClinicApp.PL.ReportDataSet rds = new PL.ReportDataSet();
 
                     System.Data.DataTable perscription_dt = DataGridView2DataTable_Perscription(dgv_Perscription);
 

@@ -780,7 +780,7 @@ namespace ClinicApp.PL
         {
             string Pattern = "";
             string Filter = "";
-            string[] VideoFormat = ClinicApp.DAL.System_Varibles._VideoFormat;
+            string[] VideoFormat = DAL.System_Varibles._VideoFormat;
             Pattern += ("(");
             for (int i = 0; i < VideoFormat.Length; i++)
             {
