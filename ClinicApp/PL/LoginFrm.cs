@@ -52,6 +52,8 @@ namespace ClinicApp.PL
 
             tlt.GetFixedObjects(cbx_type, "userAccount");
             cbx_type.SelectedValue = System_Varibles._USER_TYPE;
+            if (cbx_type.SelectedIndex < 0 && cbx_type.Items.Count > 0)
+                cbx_type.SelectedIndex = 0;
             txt_userName.Text = System_Varibles._USER_USERNAME;
             ckx_rememberMe.Checked = System_Varibles._USER_REMEMBER_ME;
             if (System_Varibles._USER_REMEMBER_ME)

@@ -168,14 +168,21 @@ namespace ClinicApp.PL
             DataTable dt = filtered
                 ? Patient.GetFilteredPatients(txt_searchName.Text, dtp_searchDate.Checked ? MyTools.GetDateTime(dtp_searchDate.Value.Date.ToString()) : "", txt_searchID.Text.Trim())
                 : Patient.GetAllPatientsAsDataTable(System_Varibles._ROWS_DISPLAY_COUNT);
-            dgv_patients.DataSource = dt;
             string mask = System_Varibles._PATIENT_TABLE_COLUMNS_VIEW;
-            for (int i = 0; i < dgv_patients.Columns.Count; i++)
+            dgv_patients.Rows.Clear();
+            dgv_patients.Columns.Clear();
+            foreach (DataColumn c in dt.Columns)
             {
-                if (i < headerLabels.Length)
-                    dgv_patients.Columns[i].HeaderText = tlt.GetTextLabel(headerLabels[i]);
+                int i = dgv_patients.Columns.Add(c.ColumnName, Header(c.Ordinal, c.ColumnName));
                 dgv_patients.Columns[i].Visible = i >= mask.Length || mask[i] == '1';
             }
+            foreach (DataRow r in dt.Rows)
+                dgv_patients.Rows.Add(r.ItemArray);
+        }
+
+        private string Header(int i, string name)
+        {
+            return i < headerLabels.Length ? tlt.GetTextLabel(headerLabels[i]) : name;
         }
 
         public void OpenPatient(string mode)

@@ -16,7 +16,7 @@ namespace ClinicApp.Tests
             Environment.CurrentDirectory = dir;
             try
             {
-                using (Dialogs d = new Dialogs())
+                Assert.Empty(TestDb.Answering(() =>
                 {
                     LoadingApp.LoadingConfig.GetGonfig();
                     Assert.True(File.Exists("app_Settings"));
@@ -28,8 +28,7 @@ namespace ClinicApp.Tests
                     System_Varibles._DOCTOR_NAME = "";
                     System_Varibles._ROWS_DISPLAY_COUNT = 20;
                     LoadingApp.LoadingConfig.GetGonfig();
-                    Assert.Empty(d.Texts);
-                }
+                }));
                 Assert.Equal("Dr. Salma Haddad", System_Varibles._DOCTOR_NAME);
                 Assert.Equal(37, System_Varibles._ROWS_DISPLAY_COUNT);
             }

@@ -37,10 +37,23 @@ namespace ClinicApp.Tests
             return this;
         }
 
+        /// <summary>A data folder with the program's own database, built from ClinicDb.sql as the program builds it at its first start.</summary>
+        public static TestDb Clinic()
+        {
+            return new TestDb().Build(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ClinicDb.sql")));
+        }
+
         /// <summary>Runs the action while each message box it opens is answered (answers in turn, then OK); returns the boxes' texts.</summary>
         public static List<string> Answering(Action action, params DialogResult[] answers)
         {
+            return Answering(action, null, answers);
+        }
+
+        /// <summary>As Answering; each other form that opens meanwhile (e.g. a dialog the click shows) is handed once to onForm, which may fill and close it.</summary>
+        public static List<string> Answering(Action action, Action<Form> onForm, params DialogResult[] answers)
+        {
             List<string> texts = new List<string>();
+            HashSet<Form> seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             using (Timer timer = new Timer { Interval = 50 })
             {
                 timer.Tick += delegate
@@ -52,6 +65,8 @@ namespace ClinicApp.Tests
                             texts.Add(text == null ? box.Text : (string)text.GetValue(box));
                             box.DialogResult = texts.Count <= answers.Length ? answers[texts.Count - 1] : DialogResult.OK;
                         }
+                        else if (box.Visible && seen.Add(box) && onForm != null)
+                            onForm(box);
                 };
                 timer.Start();
                 action();
