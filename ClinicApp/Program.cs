@@ -5,7 +5,7 @@ using DAL;
 
 namespace ClinicApp
 {
-    static class Program
+    public static class Program
     {
         /// <summary>Settings, culture, database (connection screen or build from the script), login, main window.</summary>
         [STAThread]
@@ -41,7 +41,7 @@ namespace ClinicApp
             TransDB.Instance.Dispose();
             if (DbCreation.TestConnection())
                 return true;
-            string script = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ClinicDb.sql");
+            string script = Path.Combine(Path.GetDirectoryName(typeof(Program).Assembly.Location), "ClinicDb.sql");
             if (!DbCreation.Is_DB_Exist(System_Varibles._DATABASE) && File.Exists(script))
                 DbCreation.ExecuteSqlFile(File.ReadAllText(script).Replace("[ClinicDb]", "[" + System_Varibles._DATABASE + "]"));
             return DbCreation.TestConnection();

@@ -225,7 +225,7 @@ namespace ClinicApp.PL
                 if (Visit.DeleteVisitByPatientID(id) && Appointment.DeleteAppointmentByPatientID(id) && Patient.DeletePatient(id))
                     MessageBox.Show(tlt.GetTextLabel(3));
                 else
-                    MessageBox.Show(tlt.GetTextLabel(39));
+                    MessageBox.Show(tlt.GetTextLabel(48));
                 FillPatients();
             });
         }
