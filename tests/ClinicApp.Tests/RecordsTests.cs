@@ -58,9 +58,9 @@ namespace ClinicApp.Tests
                     Assert.True(Patient.DeletePatient(2));
                     Assert.Equal(1, Patient.GetPatientCount());
                     Assert.True(new Patient { ID = 1 }.Is_Exist());
+                    Patient longPhone = new Patient { ID = 3, FullName = "X", Phone = "01122233445" };
+                    Assert.Equal(Labels.GetTextLabel(199), longPhone.Validation_Text);
                 }));
-                Patient longPhone = new Patient { ID = 3, FullName = "X", Phone = "01122233445" };
-                Assert.Equal(Labels.GetTextLabel(199), longPhone.Validation_Text);
             }
         }
 
@@ -155,15 +155,15 @@ namespace ClinicApp.Tests
                     Assert.True(ClinicOutLay.UpdateClinicOutLay(power, 2));
                     Assert.Equal(35.5f, ClinicOutLay.GetClinicOutLayById(2).Value);
 
-                    Func<string[], object[]> ids = p => Column(ClinicOutLay.GetAllClinicOutLayAsDataTable(p), "outID").Select(Convert.ToInt32).Cast<object>().ToArray();
+                    Func<string[], object[]> ids = p => Column(ClinicOutLay.GetAllClinicOutLayAsDataTable(p), "outID");
                     Assert.Equal(new object[] { 4, 3, 2 }, ids(new[] { "1", "", "2", null, null }));
                     Assert.Equal(new object[] { 3, 2, 1 }, ids(new[] { "", "2024", "", null, null }));
                     Assert.Equal(new object[] { 2, 1 }, ids(new[] { "", "2024", "2", "2024-01-31", "2024-02-28" }));
                     Assert.Equal("Rent", ClinicOutLay.GetAllClinicOutLayAsDataTable(new[] { "", "", "", null, null }).Rows[0]["tName"]);
                     Assert.Equal(4, ClinicOutLay.GetClinicOutLayCount());
+                    ClinicOutLay nothing = new ClinicOutLay { OutID = 5, TypeID = 1, Value = 0 };
+                    Assert.Equal(Labels.GetTextLabel(380), nothing.Validation_text);
                 }));
-                ClinicOutLay nothing = new ClinicOutLay { OutID = 5, TypeID = 1, Value = 0 };
-                Assert.Equal(Labels.GetTextLabel(380), nothing.Validation_text);
             }
         }
 
@@ -203,8 +203,8 @@ namespace ClinicApp.Tests
                     Assert.False(Vaccine.CheckVaccineExitsInDBTables(2));
                     Assert.True(Vaccine.DeleteVaccine(2));
                     Assert.Equal(1, Vaccine.GetVaccineCount());
+                    Assert.Equal(Labels.GetTextLabel(362), new Vaccine { VID = 3, VName = "" }.Validation_text);
                 }));
-                Assert.Equal(Labels.GetTextLabel(362), new Vaccine { VID = 3, VName = "" }.Validation_text);
             }
         }
     }

@@ -57,10 +57,10 @@ namespace ClinicApp.Tests
                     Assert.Equal(new object[] { 1 }, Column(City.GetAllCityAsDataTable(), "cID"));
                     Assert.True(Town.DeleteTown(1));
                     Assert.Equal(0, Town.GetTownCount() + Hospital.GetHospitalCount());
+                    City unnamed = new City { CID = 3, CName = "" };
+                    Assert.False(unnamed.Is_valid);
+                    Assert.Equal(Labels.GetTextLabel(202), unnamed.Validation_text);
                 }));
-                City unnamed = new City { CID = 3, CName = "" };
-                Assert.False(unnamed.Is_valid);
-                Assert.Equal(Labels.GetTextLabel(202), unnamed.Validation_text);
             }
         }
 
@@ -104,9 +104,9 @@ namespace ClinicApp.Tests
                     Assert.True(Drug.CheckDrugExitsInDBTables(1) && Analysis.CheckAnalysisExitsInDBTables(2));
                     Assert.True(Drug.DeleteDrug(2));
                     Assert.Equal(1, Drug.GetDrugCount());
+                    Drug unnamed = new Drug { DID = 3, NameEn = "" };
+                    Assert.Equal(Labels.GetTextLabel(101), unnamed.Validation_text);
                 }));
-                Drug unnamed = new Drug { DID = 3, NameEn = "" };
-                Assert.Equal(Labels.GetTextLabel(101), unnamed.Validation_text);
             }
         }
 
@@ -144,9 +144,9 @@ namespace ClinicApp.Tests
                     Assert.True(VisitPriceSlice.DeleteVisitPriceSlice(2) && InsuranceCo.DeleteInsuranceCo(1));
                     Assert.Equal(2, VisitPriceSlice.GetVisitPriceSliceCount());
                     Assert.Equal(0, InsuranceCo.GetInsuranceCoCount());
+                    InsuranceCo overPaid = new InsuranceCo { IID = 2, Name = "X", PercentAmount = 120 };
+                    Assert.Equal(Labels.GetTextLabel(387), overPaid.Validation_text);
                 }));
-                InsuranceCo overPaid = new InsuranceCo { IID = 2, Name = "X", PercentAmount = 120 };
-                Assert.Equal(Labels.GetTextLabel(387), overPaid.Validation_text);
             }
         }
 
@@ -197,8 +197,8 @@ namespace ClinicApp.Tests
                     Assert.Equal(2, VisitSpec.GetVisitSpecById(4).WType);
                     Assert.True(VisitSpec.DeleteVisitSpec(4));
                     Assert.Null(VisitSpec.GetAllWordsbyType("2"));
+                    Assert.Equal(Labels.GetTextLabel(294), new VisitSpec { WID = 9, WText = "" }.Validation_text);
                 }));
-                Assert.Equal(Labels.GetTextLabel(294), new VisitSpec { WID = 9, WText = "" }.Validation_text);
             }
         }
     }
