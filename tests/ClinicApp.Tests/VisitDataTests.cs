@@ -107,8 +107,9 @@ namespace ClinicApp.Tests
                 Assert.Empty(TestDb.Answering(() =>
                 {
                     Seed();
-                    Assert.True(Visit.AddVisit_UpdatePatientInfo_Doctor(NewVisit(1, 1, new DateTime(2024, 3, 10), 1, true), MedicalFields(1, "B+"), 1));
+                    // visit 2 first, so that visit 1's payment is number 2
                     Assert.True(Visit.AddVisit_UpdatePatientInfo_Doctor(NewVisit(2, 2, new DateTime(2024, 3, 11), 1, true), MedicalFields(2, "O-"), 2));
+                    Assert.True(Visit.AddVisit_UpdatePatientInfo_Doctor(NewVisit(1, 1, new DateTime(2024, 3, 10), 1, true), MedicalFields(1, "B+"), 1));
 
                     // the screen opens visit 1, changes the records and saves
                     Visit vis = new VisitChild();
