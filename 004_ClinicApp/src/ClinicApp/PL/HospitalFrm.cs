@@ -118,7 +118,7 @@ namespace ClinicApp.PL
             if (string.IsNullOrEmpty(_hos.Region))
                 cbx_hosRegion.SelectedIndex = -1;
             else
-                cbx_hosRegion.SelectedValue = _hos.Region;
+                cbx_hosRegion.SelectedValue = Convert.ToInt32(_hos.Region);
 
             txt_hosAdd.Text = _hos.Address;
             txt_hosInfo.Text = _hos.Info;
