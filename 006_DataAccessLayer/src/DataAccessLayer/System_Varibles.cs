@@ -41,7 +41,7 @@ namespace DAL
         public static bool _EXPORT_WITH_CELLCOLOR = true;
         public static Color _EXCEL_HEADR_COLOR = Color.LawnGreen;
 
-        public static string _PATIENT_TABLE_COLUMNS_VIEW = string.Empty;
+        public static string _PATIENT_TABLE_COLUMNS_VIEW = "1111111111111111111111";
 
         public static Color _Appointment_Row_Patient_NotExist = Color.MistyRose;
         public static Color _Appointment_Row_Patient_Exist = Color.LightGreen;
