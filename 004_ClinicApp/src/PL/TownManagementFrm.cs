@@ -113,6 +113,7 @@ namespace ClinicApp.PL
                 if (c is TextBox || c is ComboBox)
                 {
                     ((Control)c).Text = string.Empty;
+                    if (c is ComboBox) ((ComboBox)c).SelectedIndex = -1; // the text alone leaves the old choice selected under Mono
                 }
             }
 

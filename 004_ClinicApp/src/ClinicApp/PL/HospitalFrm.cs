@@ -131,6 +131,7 @@ namespace ClinicApp.PL
                 if (item is TextBox || item is ComboBox)
                 {
                     ((Control)item).Text = string.Empty;
+                    if (item is ComboBox) ((ComboBox)item).SelectedIndex = -1; // the text alone leaves the old choice selected under Mono
                 }
             }
 

@@ -136,6 +136,7 @@ namespace ClinicApp.PL
                 if (o is TextBox || o is ComboBox)
                 {
                     ((Control)o).Text = string.Empty;
+                    if (o is ComboBox) ((ComboBox)o).SelectedIndex = -1; // the text alone leaves the old choice selected under Mono
                 }
             }
 
