@@ -202,7 +202,7 @@ namespace ClinicApp.Tests
 
                 Press(dgv, 1, MouseButtons.Left);
                 Assert.Equal("Al Amal", Get<TextBox>(f, "txt_hosName").Text);
-                Assert.Equal(1, region.SelectedValue);
+                Assert.Equal("Homs", region.Text);
                 Set(f, "txt_hosName", "Al Amal Hospital");
                 Assert.Equal(new[] { L(2) }, Save(f));
                 Assert.Equal("Al Amal Hospital", Scalar("SELECT hName FROM Hospital WHERE hID = 1"));
@@ -215,7 +215,7 @@ namespace ClinicApp.Tests
         }
 
         [Fact]
-        public void CitiesOfAGovernorateAreAddedEditedAndDeletedAndTheGovernorateInUseIsKept()
+        public void CitiesAreAddedOnlyInAGovernorateEditedAndDeletedAndAGovernorateInUseIsKept()
         {
             using (TestDb.Clinic())
             using (TownManagementFrm f = new TownManagementFrm())
@@ -231,18 +231,19 @@ namespace ClinicApp.Tests
                 }
                 f.Show();
                 ComboBox city = Get<ComboBox>(f, "cbx_city");
-                foreach (string name in new[] { "Talkalakh", "Qusayr" })
+                foreach (string name in new[] { "Talkalakh", "Qusayr", "Rastan" })
                 {
                     Set(f, "txt_townName", name);
-                    city.SelectedValue = 1;
-                    Assert.Equal(new[] { L(1) }, Save(f));
+                    if (name != "Rastan")
+                        city.SelectedValue = 1;
+                    Assert.Equal(new[] { L(name == "Rastan" ? 202 : 1) }, Save(f));
                 }
                 DataGridView dgv = Get<DataGridView>(f, "dgv_town");
                 Assert.Equal(new[] { "Qusayr", "Talkalakh" }, Column(dgv, "tName"));
                 Assert.Equal(new[] { "Homs", "Homs" }, Column(dgv, "cityName"));
 
                 Press(dgv, 0, MouseButtons.Left);
-                Assert.Equal(1, city.SelectedValue);
+                Assert.Equal("Homs", city.Text);
                 city.SelectedValue = 2;
                 Assert.Equal(new[] { L(2) }, Save(f));
                 Assert.Equal(new[] { "Hama", "Homs" }, Column(dgv, "cityName"));
