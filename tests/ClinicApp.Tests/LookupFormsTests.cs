@@ -1,0 +1,303 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ClinicApp.PL;
+using DAL;
+using Xunit;
+
+namespace ClinicApp.Tests
+{
+    /// <summary>The list screens of reference data (insurance companies, price slices, payment details, word dictionary,
+    /// lookup values), the clinic expense form and the help screen, driven as the main window opens them.</summary>
+    public class LookupFormsTests
+    {
+        private static T Get<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
+        }
+
+        private static string L(int id)
+        {
+            return new BL.TextLabelTools().GetTextLabel(id);
+        }
+
+        private static object Scalar(string sql)
+        {
+            return TransDB.Instance.SelectScaler(sql);
+        }
+
+        private static string[] Column(DataGridView grid, string column)
+        {
+            return grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[column].Value)).ToArray();
+        }
+
+        /// <summary>Presses a mouse button on a row of the grid, as the user does to pick it (left) or open its menu (right).</summary>
+        private static void Press(DataGridView grid, int row, MouseButtons button = MouseButtons.Left)
+        {
+            Rectangle cell = grid.GetCellDisplayRectangle(grid.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index, row, false);
+            typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(grid, new object[] { new MouseEventArgs(button, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0) });
+        }
+
+        private static List<string> Save(Form form)
+        {
+            return TestDb.Answering(Get<Button>(form, "btn_save").PerformClick);
+        }
+
+        /// <summary>Deletes a row through the grid's context menu, answering the boxes in turn.</summary>
+        private static List<string> Delete(Form form, DataGridView grid, int row, params DialogResult[] answers)
+        {
+            Press(grid, row, MouseButtons.Right);
+            return TestDb.Answering(Get<ToolStripMenuItem>(form, "deleteToolStripMenuItem").PerformClick, answers);
+        }
+
+        [Fact]
+        public void InsuranceCompaniesAreAddedFromTheInsuranceFormThenEditedAndDeletedUnlessInUse()
+        {
+            using (TestDb.Clinic())
+            using (VisitInsuranceFrm insurance = new VisitInsuranceFrm { Form_mode = "New" })
+            {
+                insurance.Show();
+                List<string> boxes = new List<string>();
+                TestDb.Answering(Get<Button>(insurance, "btn_insuranceCoFrm").PerformClick, f =>
+                {
+                    foreach (string name in new[] { "Alpha", "Beta" })
+                    {
+                        Get<TextBox>(f, "txt_insuranceCoName").Text = name;
+                        Get<TextBox>(f, "txt_percentAmount").Text = "40";
+                        Get<TextBox>(f, "txt_webLink").Text = "www." + name + ".com";
+                        boxes.AddRange(Save(f));
+                    }
+                    f.Close();
+                });
+                Assert.Equal(new[] { L(1), L(1) }, boxes);
+                Assert.Equal(2, Get<ComboBox>(insurance, "cbx_insurCoName").Items.Count);
+
+                using (InsuranceCoManagementFrm form = new InsuranceCoManagementFrm())
+                {
+                    form.Show();
+                    DataGridView grid = Get<DataGridView>(form, "dgv_InsuranceCo");
+                    Assert.Equal(new[] { "Alpha", "Beta" }, Column(grid, "Name"));
+                    Press(grid, 1);
+                    Assert.Equal("www.Beta.com", Get<TextBox>(form, "txt_webLink").Text);
+                    Get<TextBox>(form, "txt_insuranceCoName").Text = "Gamma";
+                    Assert.Equal(new[] { L(2) }, Save(form));
+                    Assert.Equal("Gamma", Scalar("SELECT Name FROM InsuranceCo WHERE IID = 2"));
+                    Assert.Equal(new[] { "Alpha", "Gamma" }, Column(grid, "Name"));
+
+                    TransDB.Instance.ExecuteTrans("INSERT INTO InsuranceDetails VALUES (1, 1, 1, N'77', 1, N'')");
+                    Assert.Equal(new[] { L(237) }, Delete(form, grid, 0));
+                    Assert.Equal(new[] { L(236), L(3) }, Delete(form, grid, 1, DialogResult.Yes));
+                    Assert.Equal(new[] { "Alpha" }, Column(grid, "Name"));
+                    Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM InsuranceCo")));
+                }
+            }
+        }
+
+        [Fact]
+        public void VisitPriceSlicesAreAddedEditedAndDeletedUnlessInUse()
+        {
+            using (TestDb.Clinic())
+            using (VisitPriceSliceManagement form = new VisitPriceSliceManagement())
+            {
+                form.Show();
+                DataGridView grid = Get<DataGridView>(form, "dgv_slice");
+                Get<TextBox>(form, "txt_sliceName").Text = "Specialist";
+                Get<TextBox>(form, "txt_amount").Text = "150";
+                Assert.Equal(new[] { L(1) }, Save(form));
+                Assert.Equal(3, grid.Rows.Count);
+                Press(grid, 2);
+                Assert.Equal("Specialist", Get<TextBox>(form, "txt_sliceName").Text);
+                Get<TextBox>(form, "txt_amount").Text = "200";
+                Assert.Equal(new[] { L(2) }, Save(form));
+                Assert.Equal(200f, DBC.VisitPriceSlice.GetAmountVisitPriceSliceById(3));
+                Assert.Equal("200", Column(grid, "Amount")[2]);
+
+                TransDB.Instance.ExecuteTrans("INSERT INTO VisitPayment VALUES (1, 1, 1, 100, 0, N'')");
+                Assert.Equal(new[] { L(243) }, Delete(form, grid, 0));
+                Assert.Equal(new[] { L(242), L(3) }, Delete(form, grid, 2, DialogResult.Yes));
+                Assert.Equal(2, grid.Rows.Count);
+                Assert.Null(DBC.VisitPriceSlice.GetVisitPriceSliceById(3));
+            }
+        }
+
+        [Fact]
+        public void VisitPaymentDetailTypesAreAddedEditedAndDeletedUnlessInUse()
+        {
+            using (TestDb.Clinic())
+            using (PaymentDetailsManagementFrm form = new PaymentDetailsManagementFrm())
+            {
+                form.Show();
+                DataGridView grid = Get<DataGridView>(form, "dgv_paymentDeails");
+                Get<TextBox>(form, "txt_objName").Text = "أشعة";
+                Get<TextBox>(form, "txt_objNameEn").Text = "X-ray";
+                Assert.Equal(new[] { L(1) }, Save(form));
+                Assert.Equal(new[] { "Echo", "ECG", "X-ray" }, Column(grid, "objNameEn"));
+                Assert.Equal(3, Convert.ToInt32(Scalar("SELECT objValue FROM FixedObjects WHERE objType = 'visitDetailsType' AND objNameEn = 'X-ray'")));
+                Press(grid, 2);
+                Get<TextBox>(form, "txt_objNameEn").Text = "Radiography";
+                Assert.Equal(new[] { L(2) }, Save(form));
+                Assert.Equal("Radiography", Column(grid, "objNameEn")[2]);
+
+                TransDB.Instance.ExecuteTrans("INSERT INTO PaymentDetails VALUES (1, 1, 1, 50, N'')");
+                Assert.Equal(new[] { L(292) }, Delete(form, grid, 0));
+                Assert.Equal(new[] { L(291), L(3) }, Delete(form, grid, 2, DialogResult.Yes));
+                Assert.Equal(new[] { "Echo", "ECG" }, Column(grid, "objNameEn"));
+                Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM FixedObjects WHERE objValue = 3 AND objType = 'visitDetailsType'")));
+            }
+        }
+
+        [Fact]
+        public void DictionaryWordsAreAddedWithTheirTypeEditedAndDeleted()
+        {
+            using (TestDb.Clinic())
+            using (VisitSpecManagementFrm form = new VisitSpecManagementFrm())
+            {
+                form.Show();
+                DataGridView grid = Get<DataGridView>(form, "dgv_vistSpec");
+                TextBox text = Get<TextBox>(form, "txt_wText");
+                ComboBox type = Get<ComboBox>(form, "cbx_wType");
+                text.Text = "صداع";
+                Assert.Equal(new[] { L(295) }, Save(form));
+                type.SelectedIndex = 0;
+                Assert.Equal(new[] { L(1) }, Save(form));
+                text.Text = "حمى";
+                type.SelectedIndex = 2;
+                Assert.Equal(new[] { L(1) }, Save(form));
+                Assert.Equal(new[] { "صداع", "حمى" }, Column(grid, "wText"));
+                Assert.Equal(type.GetItemText(type.Items[2]), Column(grid, "wTypeName")[1]);
+
+                Press(grid, 0);
+                Assert.Equal(0, type.SelectedIndex);
+                text.Text = "صداع نصفي";
+                type.SelectedIndex = 1;
+                Assert.Equal(new[] { L(2) }, Save(form));
+                Assert.Equal(1, Convert.ToInt32(Scalar("SELECT wType FROM VisitSpec WHERE wText = 'صداع نصفي'")));
+
+                Assert.Equal(new[] { L(300), L(3) }, Delete(form, grid, 1, DialogResult.Yes));
+                Assert.Equal(new[] { "صداع نصفي" }, Column(grid, "wText"));
+                Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM VisitSpec")));
+            }
+        }
+
+        [Fact]
+        public void ExpenseTypesAreAddedEditedAndDeletedUnlessAnExpenseUsesThem()
+        {
+            using (TestDb.Clinic())
+            using (ValuesManagementFrm form = new ValuesManagementFrm { form_type = "OutLayType" })
+            {
+                form.Show();
+                DataGridView grid = Get<DataGridView>(form, "dgv_data");
+                foreach (string name in new[] { "Rent", "Power" })
+                {
+                    Get<TextBox>(form, "txt_dataName").Text = name;
+                    Assert.Equal(new[] { L(1) }, Save(form));
+                }
+                Press(grid, 1);
+                Get<TextBox>(form, "txt_dataName").Text = "Electricity";
+                Assert.Equal(new[] { L(2) }, Save(form));
+                Assert.Equal(new[] { "Rent", "Electricity" }, Column(grid, "dName"));
+                Assert.Equal("Electricity", Scalar("SELECT tName FROM OutLayTypes WHERE tID = 2"));
+
+                TransDB.Instance.ExecuteTrans("INSERT INTO ClinicOutLay VALUES (1, 1, '2024-01-05 00:00:00', 500, N'')");
+                Assert.Equal(new[] { L(312) }, Delete(form, grid, 0));
+                Assert.Equal(new[] { L(311), L(3) }, Delete(form, grid, 1, DialogResult.Yes));
+                Assert.Equal(new[] { "Rent" }, Column(grid, "dName"));
+                Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM OutLayTypes")));
+            }
+        }
+
+        [Fact]
+        public void EachOtherValueTypeIsListedSavedAndDeletedInItsOwnTable()
+        {
+            using (TestDb.Clinic())
+                foreach (string[] t in new[] { new[] { "EyeImgType", "OphthalImgType", "tName" }, new[] { "LensType", "OphthalLensType", "leName" },
+                    new[] { "ActionType", "LeatherActionType", "actionTypeName" }, new[] { "ActionArea", "LeatherActionArea", "actionAreaName" } })
+                    using (ValuesManagementFrm form = new ValuesManagementFrm { form_type = t[0] })
+                    {
+                        form.Show();
+                        DataGridView grid = Get<DataGridView>(form, "dgv_data");
+                        Get<TextBox>(form, "txt_dataName").Text = "A " + t[0];
+                        Assert.Equal(new[] { L(1) }, Save(form));
+                        Press(grid, 0);
+                        Get<TextBox>(form, "txt_dataName").Text = "B " + t[0];
+                        Assert.Equal(new[] { L(2) }, Save(form));
+                        Assert.Equal(new[] { "B " + t[0] }, Column(grid, "dName"));
+                        Assert.Equal("B " + t[0], Scalar("SELECT " + t[2] + " FROM " + t[1]));
+                        Assert.Equal(new[] { L(311), L(3) }, Delete(form, grid, 0, DialogResult.Yes));
+                        Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM " + t[1])));
+                    }
+        }
+
+        [Fact]
+        public void AClinicExpenseIsAddedWithATypeMadeFromItsButtonThenUpdated()
+        {
+            using (TestDb.Clinic())
+            {
+                using (AddClinicOutLay form = new AddClinicOutLay { form_mode = "New" })
+                {
+                    form.Show();
+                    ComboBox type = Get<ComboBox>(form, "cbx_outType");
+                    List<string> boxes = null;
+                    TestDb.Answering(Get<Button>(form, "btn_OutTypesFrm").PerformClick, f =>
+                    {
+                        Get<TextBox>(f, "txt_dataName").Text = "Rent";
+                        boxes = Save(f);
+                        f.Close();
+                    });
+                    Assert.Equal(new[] { L(1) }, boxes);
+                    Assert.Equal(new[] { "Rent" }, type.Items.Cast<System.Data.DataRowView>().Select(r => r["vName"].ToString()));
+
+                    Get<DateTimePicker>(form, "dtp_outDate").Value = new DateTime(2024, 3, 10);
+                    Get<TextBox>(form, "txt_outValue").Text = "250";
+                    Get<TextBox>(form, "txt_Info").Text = "March";
+                    Assert.Equal(new[] { L(379) }, Save(form));
+                    type.SelectedIndex = 0;
+                    Assert.Equal(new[] { L(1) }, Save(form));
+                    Assert.Equal("2", Get<TextBox>(form, "txt_outId").Text);
+                }
+                using (AddClinicOutLay form = new AddClinicOutLay { form_mode = "update", outID = 1 })
+                {
+                    form.Show();
+                    Assert.Equal("250", Get<TextBox>(form, "txt_outValue").Text);
+                    Assert.Equal("Rent", Get<ComboBox>(form, "cbx_outType").Text);
+                    Get<TextBox>(form, "txt_outValue").Text = "300";
+                    Assert.Equal(new[] { L(2) }, Save(form));
+                }
+                DBC.ClinicOutLay saved = DBC.ClinicOutLay.GetClinicOutLayById(1);
+                Assert.Equal(new object[] { 1, 300f, new DateTime(2024, 3, 10), "March" }, new object[] { saved.TypeID, saved.Value, saved.OutDate.Date, saved.Info });
+            }
+        }
+
+        [Fact]
+        public void AHelpTopicPlaysItsVideoOrSaysThatItIsMissing()
+        {
+            using (TestDb.Clinic())
+            using (HelpFrm form = new HelpFrm())
+            {
+                form.Show();
+                AxWMPLib.AxWindowsMediaPlayer player = Get<AxWMPLib.AxWindowsMediaPlayer>(form, "axWindowsMediaPlayer1");
+                Func<string, List<string>> click = name =>
+                {
+                    LinkLabel link = Get<LinkLabel>(form, name);
+                    MethodInfo onClicked = typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance);
+                    return TestDb.Answering(() => onClicked.Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) }));
+                };
+                Assert.Equal(new[] { L(52) }, click("lnkl_backup"));
+                Assert.Equal("", player.URL);
+
+                Directory.CreateDirectory("Help");
+                File.WriteAllText("Help/نسخة احتياطية للبيانات.avi", "");
+                File.WriteAllText("Help/بحث عن مريض.mp4", "");
+                Assert.Empty(click("lnkl_backup"));
+                Assert.Equal("./Help/نسخة احتياطية للبيانات.avi", player.URL);
+                Assert.Empty(click("lnkl_searchPat"));
+                Assert.Equal("./Help/بحث عن مريض.mp4", player.URL);
+            }
+        }
+    }
+}
