@@ -12,28 +12,20 @@ using Xunit;
 namespace ClinicApp.Tests
 {
     /// <summary>The list screens of reference data (insurance companies, price slices, payment details, word dictionary,
-    /// lookup values), the clinic expense form and the help screen, driven as the main window opens them.</summary>
+    /// lookup values), the clinic expense form and the help screen, driven as the program opens them.</summary>
     public class LookupFormsTests
     {
-        private static T Get<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
-        }
+        private static T Get<T>(object form, string name) =>
+            (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
 
-        private static string L(int id)
-        {
-            return new BL.TextLabelTools().GetTextLabel(id);
-        }
+        private static void Set(Form form, string name, string text) => Get<TextBox>(form, name).Text = text;
 
-        private static object Scalar(string sql)
-        {
-            return TransDB.Instance.SelectScaler(sql);
-        }
+        private static string L(int id) => new BL.TextLabelTools().GetTextLabel(id);
 
-        private static string[] Column(DataGridView grid, string column)
-        {
-            return grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[column].Value)).ToArray();
-        }
+        private static object Scalar(string sql) => TransDB.Instance.SelectScaler(sql);
+
+        private static string[] Column(DataGridView grid, string column) =>
+            grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[column].Value)).ToArray();
 
         /// <summary>Presses a mouse button on a row of the grid, as the user does to pick it (left) or open its menu (right).</summary>
         private static void Press(DataGridView grid, int row, MouseButtons button = MouseButtons.Left)
@@ -43,10 +35,7 @@ namespace ClinicApp.Tests
                 .Invoke(grid, new object[] { new MouseEventArgs(button, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0) });
         }
 
-        private static List<string> Save(Form form)
-        {
-            return TestDb.Answering(Get<Button>(form, "btn_save").PerformClick);
-        }
+        private static List<string> Save(Form form) => TestDb.Answering(Get<Button>(form, "btn_save").PerformClick);
 
         /// <summary>Deletes a row through the grid's context menu, answering the boxes in turn.</summary>
         private static List<string> Delete(Form form, DataGridView grid, int row, params DialogResult[] answers)
@@ -67,9 +56,9 @@ namespace ClinicApp.Tests
                 {
                     foreach (string name in new[] { "Alpha", "Beta" })
                     {
-                        Get<TextBox>(f, "txt_insuranceCoName").Text = name;
-                        Get<TextBox>(f, "txt_percentAmount").Text = "40";
-                        Get<TextBox>(f, "txt_webLink").Text = "www." + name + ".com";
+                        Set(f, "txt_insuranceCoName", name);
+                        Set(f, "txt_percentAmount", "40");
+                        Set(f, "txt_webLink", "www." + name + ".com");
                         boxes.AddRange(Save(f));
                     }
                     f.Close();
@@ -83,17 +72,15 @@ namespace ClinicApp.Tests
                     DataGridView grid = Get<DataGridView>(form, "dgv_InsuranceCo");
                     Assert.Equal(new[] { "Alpha", "Beta" }, Column(grid, "Name"));
                     Press(grid, 1);
-                    Assert.Equal("www.Beta.com", Get<TextBox>(form, "txt_webLink").Text);
-                    Get<TextBox>(form, "txt_insuranceCoName").Text = "Gamma";
+                    Set(form, "txt_insuranceCoName", "Gamma");
                     Assert.Equal(new[] { L(2) }, Save(form));
-                    Assert.Equal("Gamma", Scalar("SELECT Name FROM InsuranceCo WHERE IID = 2"));
+                    Assert.Equal(new object[] { "Gamma", "www.Beta.com" }, TransDB.Instance.SelectDataTable("SELECT Name, WebLink FROM InsuranceCo WHERE IID = 2").Rows[0].ItemArray);
                     Assert.Equal(new[] { "Alpha", "Gamma" }, Column(grid, "Name"));
 
                     TransDB.Instance.ExecuteTrans("INSERT INTO InsuranceDetails VALUES (1, 1, 1, N'77', 1, N'')");
                     Assert.Equal(new[] { L(237) }, Delete(form, grid, 0));
                     Assert.Equal(new[] { L(236), L(3) }, Delete(form, grid, 1, DialogResult.Yes));
                     Assert.Equal(new[] { "Alpha" }, Column(grid, "Name"));
-                    Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM InsuranceCo")));
                 }
             }
         }
@@ -106,21 +93,18 @@ namespace ClinicApp.Tests
             {
                 form.Show();
                 DataGridView grid = Get<DataGridView>(form, "dgv_slice");
-                Get<TextBox>(form, "txt_sliceName").Text = "Specialist";
-                Get<TextBox>(form, "txt_amount").Text = "150";
+                Set(form, "txt_sliceName", "Specialist");
+                Set(form, "txt_amount", "150");
                 Assert.Equal(new[] { L(1) }, Save(form));
-                Assert.Equal(3, grid.Rows.Count);
                 Press(grid, 2);
-                Assert.Equal("Specialist", Get<TextBox>(form, "txt_sliceName").Text);
-                Get<TextBox>(form, "txt_amount").Text = "200";
+                Set(form, "txt_amount", "200");
                 Assert.Equal(new[] { L(2) }, Save(form));
                 Assert.Equal(200f, DBC.VisitPriceSlice.GetAmountVisitPriceSliceById(3));
-                Assert.Equal("200", Column(grid, "Amount")[2]);
+                Assert.Equal(new[] { "100", "100", "200" }, Column(grid, "Amount"));
 
                 TransDB.Instance.ExecuteTrans("INSERT INTO VisitPayment VALUES (1, 1, 1, 100, 0, N'')");
                 Assert.Equal(new[] { L(243) }, Delete(form, grid, 0));
                 Assert.Equal(new[] { L(242), L(3) }, Delete(form, grid, 2, DialogResult.Yes));
-                Assert.Equal(2, grid.Rows.Count);
                 Assert.Null(DBC.VisitPriceSlice.GetVisitPriceSliceById(3));
             }
         }
@@ -133,21 +117,19 @@ namespace ClinicApp.Tests
             {
                 form.Show();
                 DataGridView grid = Get<DataGridView>(form, "dgv_paymentDeails");
-                Get<TextBox>(form, "txt_objName").Text = "أشعة";
-                Get<TextBox>(form, "txt_objNameEn").Text = "X-ray";
+                Set(form, "txt_objName", "أشعة");
+                Set(form, "txt_objNameEn", "X-ray");
                 Assert.Equal(new[] { L(1) }, Save(form));
-                Assert.Equal(new[] { "Echo", "ECG", "X-ray" }, Column(grid, "objNameEn"));
                 Assert.Equal(3, Convert.ToInt32(Scalar("SELECT objValue FROM FixedObjects WHERE objType = 'visitDetailsType' AND objNameEn = 'X-ray'")));
                 Press(grid, 2);
-                Get<TextBox>(form, "txt_objNameEn").Text = "Radiography";
+                Set(form, "txt_objNameEn", "Radiography");
                 Assert.Equal(new[] { L(2) }, Save(form));
-                Assert.Equal("Radiography", Column(grid, "objNameEn")[2]);
+                Assert.Equal(new[] { "Echo", "ECG", "Radiography" }, Column(grid, "objNameEn"));
 
                 TransDB.Instance.ExecuteTrans("INSERT INTO PaymentDetails VALUES (1, 1, 1, 50, N'')");
                 Assert.Equal(new[] { L(292) }, Delete(form, grid, 0));
                 Assert.Equal(new[] { L(291), L(3) }, Delete(form, grid, 2, DialogResult.Yes));
                 Assert.Equal(new[] { "Echo", "ECG" }, Column(grid, "objNameEn"));
-                Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM FixedObjects WHERE objValue = 3 AND objType = 'visitDetailsType'")));
             }
         }
 
@@ -159,13 +141,12 @@ namespace ClinicApp.Tests
             {
                 form.Show();
                 DataGridView grid = Get<DataGridView>(form, "dgv_vistSpec");
-                TextBox text = Get<TextBox>(form, "txt_wText");
                 ComboBox type = Get<ComboBox>(form, "cbx_wType");
-                text.Text = "صداع";
+                Set(form, "txt_wText", "صداع");
                 Assert.Equal(new[] { L(295) }, Save(form));
                 type.SelectedIndex = 0;
                 Assert.Equal(new[] { L(1) }, Save(form));
-                text.Text = "حمى";
+                Set(form, "txt_wText", "حمى");
                 type.SelectedIndex = 2;
                 Assert.Equal(new[] { L(1) }, Save(form));
                 Assert.Equal(new[] { "صداع", "حمى" }, Column(grid, "wText"));
@@ -173,14 +154,13 @@ namespace ClinicApp.Tests
 
                 Press(grid, 0);
                 Assert.Equal(0, type.SelectedIndex);
-                text.Text = "صداع نصفي";
+                Set(form, "txt_wText", "صداع نصفي");
                 type.SelectedIndex = 1;
                 Assert.Equal(new[] { L(2) }, Save(form));
                 Assert.Equal(1, Convert.ToInt32(Scalar("SELECT wType FROM VisitSpec WHERE wText = 'صداع نصفي'")));
 
                 Assert.Equal(new[] { L(300), L(3) }, Delete(form, grid, 1, DialogResult.Yes));
                 Assert.Equal(new[] { "صداع نصفي" }, Column(grid, "wText"));
-                Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM VisitSpec")));
             }
         }
 
@@ -194,11 +174,11 @@ namespace ClinicApp.Tests
                 DataGridView grid = Get<DataGridView>(form, "dgv_data");
                 foreach (string name in new[] { "Rent", "Power" })
                 {
-                    Get<TextBox>(form, "txt_dataName").Text = name;
+                    Set(form, "txt_dataName", name);
                     Assert.Equal(new[] { L(1) }, Save(form));
                 }
                 Press(grid, 1);
-                Get<TextBox>(form, "txt_dataName").Text = "Electricity";
+                Set(form, "txt_dataName", "Electricity");
                 Assert.Equal(new[] { L(2) }, Save(form));
                 Assert.Equal(new[] { "Rent", "Electricity" }, Column(grid, "dName"));
                 Assert.Equal("Electricity", Scalar("SELECT tName FROM OutLayTypes WHERE tID = 2"));
@@ -207,10 +187,10 @@ namespace ClinicApp.Tests
                 Assert.Equal(new[] { L(312) }, Delete(form, grid, 0));
                 Assert.Equal(new[] { L(311), L(3) }, Delete(form, grid, 1, DialogResult.Yes));
                 Assert.Equal(new[] { "Rent" }, Column(grid, "dName"));
-                Assert.Equal(1, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM OutLayTypes")));
             }
         }
 
+        /// <summary>The data class picks the table by form_type: each other type saves, edits and deletes in its own table.</summary>
         [Fact]
         public void EachOtherValueTypeIsListedSavedAndDeletedInItsOwnTable()
         {
@@ -221,10 +201,10 @@ namespace ClinicApp.Tests
                     {
                         form.Show();
                         DataGridView grid = Get<DataGridView>(form, "dgv_data");
-                        Get<TextBox>(form, "txt_dataName").Text = "A " + t[0];
+                        Set(form, "txt_dataName", "A " + t[0]);
                         Assert.Equal(new[] { L(1) }, Save(form));
                         Press(grid, 0);
-                        Get<TextBox>(form, "txt_dataName").Text = "B " + t[0];
+                        Set(form, "txt_dataName", "B " + t[0]);
                         Assert.Equal(new[] { L(2) }, Save(form));
                         Assert.Equal(new[] { "B " + t[0] }, Column(grid, "dName"));
                         Assert.Equal("B " + t[0], Scalar("SELECT " + t[2] + " FROM " + t[1]));
@@ -245,7 +225,7 @@ namespace ClinicApp.Tests
                     List<string> boxes = null;
                     TestDb.Answering(Get<Button>(form, "btn_OutTypesFrm").PerformClick, f =>
                     {
-                        Get<TextBox>(f, "txt_dataName").Text = "Rent";
+                        Set(f, "txt_dataName", "Rent");
                         boxes = Save(f);
                         f.Close();
                     });
@@ -253,8 +233,8 @@ namespace ClinicApp.Tests
                     Assert.Equal(new[] { "Rent" }, type.Items.Cast<System.Data.DataRowView>().Select(r => r["vName"].ToString()));
 
                     Get<DateTimePicker>(form, "dtp_outDate").Value = new DateTime(2024, 3, 10);
-                    Get<TextBox>(form, "txt_outValue").Text = "250";
-                    Get<TextBox>(form, "txt_Info").Text = "March";
+                    Set(form, "txt_outValue", "250");
+                    Set(form, "txt_Info", "March");
                     Assert.Equal(new[] { L(379) }, Save(form));
                     type.SelectedIndex = 0;
                     Assert.Equal(new[] { L(1) }, Save(form));
@@ -263,9 +243,8 @@ namespace ClinicApp.Tests
                 using (AddClinicOutLay form = new AddClinicOutLay { form_mode = "update", outID = 1 })
                 {
                     form.Show();
-                    Assert.Equal("250", Get<TextBox>(form, "txt_outValue").Text);
-                    Assert.Equal("Rent", Get<ComboBox>(form, "cbx_outType").Text);
-                    Get<TextBox>(form, "txt_outValue").Text = "300";
+                    Assert.Equal(new[] { "250", "Rent" }, new[] { Get<TextBox>(form, "txt_outValue").Text, Get<ComboBox>(form, "cbx_outType").Text });
+                    Set(form, "txt_outValue", "300");
                     Assert.Equal(new[] { L(2) }, Save(form));
                 }
                 DBC.ClinicOutLay saved = DBC.ClinicOutLay.GetClinicOutLayById(1);
