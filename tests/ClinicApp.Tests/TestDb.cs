@@ -40,7 +40,7 @@ namespace ClinicApp.Tests
         /// <summary>A data folder with the program's own database, built from ClinicDb.sql as the program builds it at its first start.</summary>
         public static TestDb Clinic()
         {
-            return new TestDb().Build(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ClinicDb.sql")));
+            return new TestDb().Build(File.ReadAllText(Path.Combine(Path.GetDirectoryName(typeof(TestDb).Assembly.Location), "ClinicDb.sql")));
         }
 
         /// <summary>Runs the action while each message box it opens is answered (answers in turn, then OK); returns the boxes' texts.</summary>
@@ -49,7 +49,8 @@ namespace ClinicApp.Tests
             return Answering(action, null, answers);
         }
 
-        /// <summary>As Answering; each other form that opens meanwhile (e.g. a dialog the click shows) is handed once to onForm, which may fill and close it.</summary>
+        /// <summary>As Answering; each other form that opens meanwhile (e.g. a dialog the click shows) is handed once to onForm, which may fill and close it
+        /// (when no message box is open, e.g. once those its Load shows are answered).</summary>
         public static List<string> Answering(Action action, Action<Form> onForm, params DialogResult[] answers)
         {
             List<string> texts = new List<string>();
@@ -58,6 +59,7 @@ namespace ClinicApp.Tests
             {
                 timer.Tick += delegate
                 {
+                    bool boxOpen = Application.OpenForms.Cast<Form>().Any(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
                     foreach (Form box in new List<Form>(Application.OpenForms.Cast<Form>()))
                         if (box.GetType().Name == "MessageBoxForm" && box.Visible)
                         {
@@ -65,7 +67,7 @@ namespace ClinicApp.Tests
                             texts.Add(text == null ? box.Text : (string)text.GetValue(box));
                             box.DialogResult = texts.Count <= answers.Length ? answers[texts.Count - 1] : DialogResult.OK;
                         }
-                        else if (box.Visible && seen.Add(box) && onForm != null)
+                        else if (!boxOpen && box.Visible && seen.Add(box) && onForm != null)
                             onForm(box);
                 };
                 timer.Start();
