@@ -196,6 +196,8 @@ namespace ClinicApp.PL
         private void ChildVaccineFrm_Load(object sender, EventArgs e)
         {
             CreatDgvColumns();
+            if (Child_Vac.GetAllChild_VacByChildIDAsDataTable(childID).Rows.Count == 0)
+                Child_Vac.AddFirstChild_Vac(childID);
             FillDgvData();
         }
 
