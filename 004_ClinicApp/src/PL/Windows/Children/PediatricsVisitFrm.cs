@@ -1254,9 +1254,9 @@ namespace ClinicApp.PL
                 dgv_visitShow.Columns["aikoImgUrl"].Visible = false;
                 dgv_visitShow.Columns.Add("aikoImgType", "");
                 dgv_visitShow.Columns["aikoImgType"].Visible = false;
-                dgv_visitShow.Columns.Add("lenght", tlt.GetTextLabel(46));
-                dgv_visitShow.Columns.Add("Weight", tlt.GetTextLabel(46));
-                dgv_visitShow.Columns.Add("head", tlt.GetTextLabel(46));
+                dgv_visitShow.Columns.Add("lenght", tlt.GetTextLabel(167));
+                dgv_visitShow.Columns.Add("Weight", tlt.GetTextLabel(168));
+                dgv_visitShow.Columns.Add("head", tlt.GetTextLabel(169));
                 //--------
 
                 Visit _vis = new VisitChild();
@@ -1562,7 +1562,7 @@ namespace ClinicApp.PL
                 }
                 if (_printStatue)
                 {
-                    Visit _vis = new Visit();
+                    Visit _vis = new VisitChild();
                     Patient _pat = new Patient();
                     InstanceItemObject(_vis);
                     InstancePatientObject(_pat);
