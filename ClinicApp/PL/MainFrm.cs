@@ -103,6 +103,22 @@ namespace ClinicApp.PL
                 action(id);
         }
 
+        /// <summary>Runs the action with the selected patient's ID and the ID and date of the patient's latest visit, or says that the patient has none.</summary>
+        private void WithLastVisit(Action<int, int, DateTime> action)
+        {
+            WithPatient(id =>
+            {
+                DataTable visits = Visit.GetAllVisitsByPatientID(id);
+                if (visits == null || visits.Rows.Count == 0)
+                    MessageBox.Show(T("لا توجد زيارات لهذا المريض", "The patient has no visits"), Text);
+                else
+                {
+                    DataRow last = visits.Select("", "vID DESC")[0];
+                    action(id, Convert.ToInt32(last["vID"]), Convert.ToDateTime(last["vDate"]));
+                }
+            });
+        }
+
         private void BuildMenu()
         {
             ToolStripMenuItem file = Menu("ملف", "File");
@@ -121,6 +137,9 @@ namespace ClinicApp.PL
             Item(patients, "الصور الشعاعية", "Patient's images", () => WithPatient(id => Show(new AikoShowFrm { PID = id })));
             Item(patients, "التنظير", "Patient's endoscopy", () => WithPatient(id => Show(new EndoscopyShowFrm { PID = id })));
             Item(patients, "حسابات المريض", "Patient's payments", () => WithPatient(id => Show(new VisitPaymentsShowFrm { PID = id })));
+            Item(patients, "تخطيط الزيارة الأخيرة", "Latest visit's tracings", () => WithLastVisit((id, v, date) => Show(new VisitECG { VID = v, Form_mode = "update",
+                Path = Visit.GetVisitAikoImgUrlById(v), patID = id.ToString(), patName = Patient.GetPatientNameByID(id), visDate = date.ToShortDateString() })));
+            Item(patients, "صور الزيارة الأخيرة", "Latest visit's images", () => WithLastVisit((id, v, date) => Show(new VisitImagesFrm { VID = v, Form_mode = "update", Path = Visit.GetVisitAikoImgUrlById(v) })));
             Item(patients, "حذف المريض", "Delete patient", DeleteSelectedPatient);
 
             Item(Menu("المواعيد", "Appointments"), "المواعيد", "Appointments", () => Show(new AppointmentFrm()));
