@@ -108,6 +108,7 @@ namespace AutocompleteMenuNS
             list.Height = list.ItemHeight * Math.Min(found.Length, 8) + 6;
             Point caretPoint = box.GetPositionFromCharIndex(Math.Max(0, Math.Min(caret, box.TextLength - 1)));
             list.Location = form.PointToClient(box.PointToScreen(new Point(caretPoint.X, caretPoint.Y + box.Font.Height + 2)));
+            list.Left = Math.Max(0, Math.Min(list.Left, form.ClientSize.Width - list.Width)); // stays inside the form (right-to-left boxes put the caret at their right end)
             list.Visible = true;
             list.BringToFront();
         }
