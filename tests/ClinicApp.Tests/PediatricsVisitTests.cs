@@ -152,8 +152,8 @@ namespace ClinicApp.Tests
                     Assert.True(Get<CheckBox>(w, "ckx_patTwins").Checked);
                     Assert.Empty(TestDb.Answering(Get<Button>(w, "btn_openChildVaccineFrm").PerformClick, v =>
                     {
-                        DataGridView g = Get<DataGridView>(v, "dgv_childVaccine");
-                        vaccines = new[] { g.Rows[0].Cells["notes"].Value, g.Rows[1].Cells["vacDate"].Value }.Select(Convert.ToString).ToArray();
+                        DataGridViewRow[] rows = Get<DataGridView>(v, "dgv_childVaccine").Rows.Cast<DataGridViewRow>().OrderBy(r => Convert.ToInt32(r.Cells["vacID"].Value)).ToArray();
+                        vaccines = new[] { rows[0].Cells["notes"].Value, rows[1].Cells["vacDate"].Value }.Select(Convert.ToString).ToArray();
                         v.Close();
                     }));
                     w.Close();
