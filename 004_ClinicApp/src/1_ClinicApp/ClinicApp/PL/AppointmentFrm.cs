@@ -296,7 +296,7 @@ namespace ClinicApp.PL
                 ckx_pm.Checked = true;
 
             cbx_aState.SelectedValue = app.AState;
-            cbx_vState.SelectedValue = app.VState;
+            cbx_vState.SelectedValue = Convert.ToInt32(app.VState);
             txt_aInfo.Text = app.Info;
             cbx_patName.TextChanged += cbx_patName_TextChanged;
         }
