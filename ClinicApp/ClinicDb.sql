@@ -8,7 +8,7 @@ CREATE TABLE Patient (pID int NOT NULL PRIMARY KEY, fullName nvarchar(100), dReg
 GO
 CREATE TABLE Appointment (aID int NOT NULL PRIMARY KEY, pID int, pName nvarchar(100), aDate datetime, aTime datetime, aPeriod int, aState int, vState nvarchar(10), info nvarchar(max), tag nvarchar(255))
 GO
-CREATE TABLE Visit (vID int NOT NULL PRIMARY KEY, pID int, vDate datetime, offers nvarchar(max), story nvarchar(max), aiko nvarchar(max), endoscopy nvarchar(max), diagnosis nvarchar(max), treatment nvarchar(max), notes nvarchar(max), aikoImgUrl nvarchar(255), aikoImgType nvarchar(50), otherProps nvarchar(max))
+CREATE TABLE Visit (vId int NOT NULL PRIMARY KEY, pID int, vDate datetime, offers nvarchar(max), story nvarchar(max), aiko nvarchar(max), endoscopy nvarchar(max), diagnosis nvarchar(max), treatment nvarchar(max), notes nvarchar(max), aikoImgUrl nvarchar(255), aikoImgType nvarchar(50), otherprops nvarchar(max))
 GO
 CREATE TABLE ResultLab (rID int NOT NULL PRIMARY KEY, vID int, aID int, rVal nvarchar(255))
 GO
