@@ -173,7 +173,7 @@ namespace ClinicApp.PL
                         if (ClinicApp.DBC.Visit.DeleteVisit(vId))
                         {
                             MessageBox.Show(tlt.GetTextLabel(3),"");
-                            dgv_visitShow.Rows.RemoveAt(currentMouseClickRow);
+                            FillDgvData();
                         }
                         else
                             MessageBox.Show(tlt.GetTextLabel(48), "");
