@@ -133,7 +133,7 @@ namespace ClinicApp.PL
             dgv_Clinic.Columns["info"].Width = 250;
 
             dgv_Clinic.Columns.Add("tag", "");
-            dgv_Clinic.Columns["tag"].Width = 1;
+            dgv_Clinic.Columns["tag"].Width = 5;
             dgv_Clinic.Columns["tag"].Visible = false;
             #endregion
 
