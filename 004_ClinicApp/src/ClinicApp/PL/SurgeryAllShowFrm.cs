@@ -89,7 +89,7 @@ namespace ClinicApp.PL
                     dgv_surgery.Rows[index].Cells["sID"].Value = row["sID"].ToString();
                     dgv_surgery.Rows[index].Cells["hosID"].Value = row["hName"].ToString();
                     dgv_surgery.Rows[index].Cells["patName"].Value = row["fullName"].ToString();
-                    dgv_surgery.Rows[index].Cells["inClinic"].Value = row["inClinic"].ToString();
+                    dgv_surgery.Rows[index].Cells["inClinic"].Value = row["inClinic"];
                     dgv_surgery.Rows[index].Cells["sDate"].Value = row["sDate"].ToString();
                     dgv_surgery.Rows[index].Cells["sTime"].Value = Convert.ToDateTime(row["sTime"].ToString()).ToShortTimeString();
                     dgv_surgery.Rows[index].Cells["anesDoc"].Value = row["anesDoc"].ToString();

@@ -178,7 +178,7 @@ namespace ClinicApp.PL
                     dgv_visitPayment.Rows[index].Cells["INumber"].Value = dr["INumber"].ToString();
                     if (!string.IsNullOrEmpty(dr["Approved"].ToString()))
                     {
-                        dgv_visitPayment.Rows[index].Cells["Approved"].Value = dr["Approved"].ToString();
+                        dgv_visitPayment.Rows[index].Cells["Approved"].Value = dr["Approved"];
                     }
                     else
                     {
