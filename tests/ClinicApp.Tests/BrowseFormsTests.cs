@@ -197,6 +197,7 @@ namespace ClinicApp.Tests
                 Get<ComboBox>(f, "cbx_year").SelectedItem = "2024";
                 Get<ComboBox>(f, "cbx_month").SelectedItem = "3";
                 Assert.Equal(new[] { "s2", "s1" }, Column(g, "note"));
+                Assert.Equal(new object[] { true, false }, g.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["inClinic"].FormattedValue));
                 Get<ComboBox>(f, "cbx_patName").Text = "أحمد";
                 Assert.Equal(new[] { "s1" }, Column(g, "note"));
                 Assert.Equal(new[] { "أحمد علي", "المواساة", "10:30" }, new[] { "patName", "hosID", "sTime" }.Select(c => Convert.ToString(g.Rows[0].Cells[c].Value)));
@@ -229,6 +230,7 @@ namespace ClinicApp.Tests
                 Assert.Equal(new[] { "1", "2" }, Column(g, "PID"));
                 Assert.Equal(new[] { "أحمد علي", "ليلى حسن" }, Column(g, "fullName"));
                 Assert.Equal(new[] { "", "شركة التأمين" }, Column(g, "InsurCompName"));
+                Assert.Equal(true, g.Rows[1].Cells["Approved"].FormattedValue);
                 Assert.Equal(new[] { "250", "10", "240", "25" }, new[] { "txt_amount", "txt_discount", "txt_total", "txt_InsAmount" }.Select(t => Get<TextBox>(f, t).Text));
 
                 Get<TextBox>(f, "txt_patId").Text = "2";
