@@ -366,6 +366,7 @@ namespace ClinicApp.PL
                                         f.Tag = paramForm;
                                         this.Hide();
                                         f.ShowDialog();
+                                        this.Close();
                                     }
 
                                 }
