@@ -32,29 +32,35 @@ namespace ClinicApp.Tests
         public void NewPatientIsSavedWithItsDetailsThenTheAdministratorGoesOnToANewVisit()
         {
             using (TestDb.Clinic())
-            using (PatientFrm f = new PatientFrm { form_mode = "New", AdminRole = true })
+            using (MainFrm main = new MainFrm())
             {
                 Places();
-                f.Show();
-                Assert.Equal("1", Get<TextBox>(f, "txt_patId").Text);
-                Get<TextBox>(f, "txt_patName").Text = "سامر خليل";
-                Get<ComboBox>(f, "cbx_sex").SelectedIndex = 1;
-                Get<ComboBox>(f, "cbx_patFamily").SelectedValue = 1;
-                Get<ComboBox>(f, "cbx_state").SelectedValue = 1;
-                ComboBox town = Get<ComboBox>(f, "cbx_city");
-                Assert.Equal(2, town.Items.Count);
-                town.SelectedValue = 2;
-                Get<DateTimePicker>(f, "dtp_patAge").Value = new DateTime(1980, 5, 6);
-                Get<TextBox>(f, "txt_serialNum").Text = "0123456";
-                Get<TextBox>(f, "txt_patMobile").Text = "0933111222";
-                Get<TextBox>(f, "txt_email").Text = "samer@example.com";
-
+                System_Varibles._USER_TYPE = 1;
+                main.Show();
                 Form visit = null;
-                Assert.Equal(new[] { new TextLabelTools().GetTextLabel(1) },
-                    TestDb.Answering(Get<Button>(f, "btn_save").PerformClick, v => { visit = v; v.Close(); }));
+                List<string> texts = null;
+                TestDb.Answering(() => main.OpenPatient("New"), f =>
+                {
+                    Assert.Equal("1", Get<TextBox>(f, "txt_patId").Text);
+                    Get<TextBox>(f, "txt_patName").Text = "سامر خليل";
+                    Get<ComboBox>(f, "cbx_sex").SelectedIndex = 1;
+                    Get<ComboBox>(f, "cbx_patFamily").SelectedValue = 1;
+                    Get<ComboBox>(f, "cbx_state").SelectedValue = 1;
+                    ComboBox town = Get<ComboBox>(f, "cbx_city");
+                    Assert.Equal(2, town.Items.Count);
+                    town.SelectedValue = 2;
+                    Get<DateTimePicker>(f, "dtp_patAge").Value = new DateTime(1980, 5, 6);
+                    Get<TextBox>(f, "txt_serialNum").Text = "0123456";
+                    Get<TextBox>(f, "txt_patMobile").Text = "0933111222";
+                    Get<TextBox>(f, "txt_email").Text = "samer@example.com";
+                    texts = TestDb.Answering(Get<Button>(f, "btn_save").PerformClick, v => { visit = v; v.Close(); });
+                });
 
+                Assert.Equal(new[] { new TextLabelTools().GetTextLabel(1) }, texts);
                 Assert.Equal("VisitFrm", visit.GetType().Name);
                 Assert.Equal(new List<string> { "New", "1" }, (List<string>)visit.Tag);
+                Assert.True(main.Enabled);
+                Assert.Equal("سامر خليل", main.dgv_patients.Rows[0].Cells["fullName"].Value);
                 Patient p = Patient.GetPatientById(1);
                 Assert.Equal(new object[] { "سامر خليل", "F", 1, 1, 2, new DateTime(1980, 5, 6), "0123456", "0933111222", "samer@example.com" },
                     new object[] { p.FullName, p.Sex, p.Family, p.State, p.City, p.Age, p.SerialNum, p.Mobile, p.Email });
