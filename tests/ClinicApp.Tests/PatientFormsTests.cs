@@ -60,6 +60,7 @@ namespace ClinicApp.Tests
                 Assert.Equal("VisitFrm", visit.GetType().Name);
                 Assert.Equal(new List<string> { "New", "1" }, (List<string>)visit.Tag);
                 Assert.True(main.Enabled);
+                System_Varibles._USER_TYPE = 0;
                 Assert.Equal("سامر خليل", main.dgv_patients.Rows[0].Cells["fullName"].Value);
                 Patient p = Patient.GetPatientById(1);
                 Assert.Equal(new object[] { "سامر خليل", "F", 1, 1, 2, new DateTime(1980, 5, 6), "0123456", "0933111222", "samer@example.com" },
