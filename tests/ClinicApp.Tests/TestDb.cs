@@ -40,7 +40,7 @@ namespace ClinicApp.Tests
         /// <summary>A data folder with the program's own database, built from ClinicDb.sql as the program builds it at its first start.</summary>
         public static TestDb Clinic()
         {
-            return new TestDb().Build(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ClinicDb.sql")));
+            return new TestDb().Build(File.ReadAllText(Path.Combine(Path.GetDirectoryName(typeof(TestDb).Assembly.Location), "ClinicDb.sql")));
         }
 
         /// <summary>Runs the action while each message box it opens is answered (answers in turn, then OK); returns the boxes' texts.</summary>
