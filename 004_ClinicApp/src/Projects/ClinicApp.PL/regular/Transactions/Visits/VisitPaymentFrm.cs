@@ -552,7 +552,7 @@ namespace ClinicApp.PL
                     ts_saveStatus.BackColor = Color.LightGreen;
                 }
 
-                this.Close();
+                if (saved) this.Close();
             }
             catch (Exception ex)
             {
