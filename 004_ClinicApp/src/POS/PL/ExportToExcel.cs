@@ -642,7 +642,7 @@ namespace ClinicApp.PL
 
             dgv_mainAnalysis.Columns.Add("m_aName", tlt.GetTextLabel(6));
 
-            dgv_mainAnalysis.Columns.Add("m_rVal", tlt.GetTextLabel(6));
+            dgv_mainAnalysis.Columns.Add("m_rVal", tlt.GetTextLabel(7));
             dgv_mainAnalysis.Columns["m_rVal"].Width = 200;
 
 
@@ -651,7 +651,7 @@ namespace ClinicApp.PL
 
             dgv_secAnalysis.Columns.Add("s_aName", tlt.GetTextLabel(6));
 
-            dgv_secAnalysis.Columns.Add("s_rVal", tlt.GetTextLabel(6));
+            dgv_secAnalysis.Columns.Add("s_rVal", tlt.GetTextLabel(7));
             dgv_secAnalysis.Columns["s_rVal"].Width = 200;
 
 
