@@ -576,6 +576,9 @@ namespace ClinicApp.PL
             visitAikoFrm.ImgType = aikoImgType;
             visitAikoFrm.Path = aikoImgPath;
             visitAikoFrm.MoveImage = aikoMoveImage;
+            visitAikoFrm.patID = txt_patId.Text;
+            visitAikoFrm.patName = txt_patName.Text;
+            visitAikoFrm.visDate = dtp_visDate.Value.ToShortDateString();
             if (imagesPathList != null)
             {
                 visitAikoFrm.ImagesPathList = imagesPathList;
