@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data;
-using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -157,6 +155,7 @@ namespace ClinicApp.Tests
                 Assert.Contains("visDiagnosis: bronchitis", report);
                 Assert.Contains("patName: Samir", report);
                 Assert.Contains("DoctorInof_param: Dr. Hadi", report);
+                System_Varibles._DOCTOR_NAME = "";
 
                 string before = Microsoft.Office.Interop.Excel.Application.LastSavedPath;
                 Assert.Empty(TestDb.Answering(() => Click(visit, "btn_export")));

@@ -57,6 +57,7 @@ namespace ClinicApp.Tests
                     Click(f, "btn_close");
                 }));
                 System_Varibles._PRINT_PREVIEW = true;
+                System_Varibles._DOCTOR_NAME = "";
                 Assert.Equal(new[] { new TextLabelTools().GetTextLabel(370) }, boxes);
                 string printed = File.ReadAllText(CrystalDecisions.CrystalReports.Engine.ReportDocument.LastPrintPath);
                 Assert.Contains("DoctorInof_param: Dr. Hadi", printed);
