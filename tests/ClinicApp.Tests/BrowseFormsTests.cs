@@ -122,9 +122,12 @@ namespace ClinicApp.Tests
                 List<string> saved = null;
                 TestDb.Answering(Get<ToolStripMenuItem>(f, "analysis_ToolStripMenuItem").PerformClick, a =>
                 {
-                    Get<DataGridView>(a, "dgv_mainAnalysis").Rows[0].Cells["m_rVal"].Value = "95";
+                    DataGridViewRow main = Get<DataGridView>(a, "dgv_mainAnalysis").Rows[0];
+                    main.Cells["m_rVal"].Value = "95";
+                    Assert.Equal("Glucose", main.Cells["m_aName"].FormattedValue);
                     DataGridViewRow sec = Get<DataGridView>(a, "dgv_secAnalysis").Rows[0];
-                    sec.Cells["s_aName"].Value = 2;
+                    // the grid commits a pick from the list by parsing the text shown
+                    sec.Cells["s_aName"].Value = sec.Cells["s_aName"].ParseFormattedValue("Urea", sec.Cells["s_aName"].InheritedStyle, null, null);
                     sec.Cells["s_rVal"].Value = "30";
                     saved = TestDb.Answering(Get<Button>(a, "btn_save").PerformClick);
                     a.Close();

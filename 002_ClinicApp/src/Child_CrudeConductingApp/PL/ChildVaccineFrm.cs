@@ -51,7 +51,7 @@ namespace ClinicApp.PL
             dgv_childVaccine.Columns.Add("cID", tlt.GetTextLabel(159));
             dgv_childVaccine.Columns["cID"].Visible = false;
 
-            System.Windows.Forms.DataGridViewComboBoxColumn ddTestTypes = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            System.Windows.Forms.DataGridViewComboBoxColumn ddTestTypes = new LookupComboBoxColumn();
             BL.MyTools.NewDGVComboBoxColumns(ddTestTypes, "vacID", tlt.GetTextLabel(157), 100, 100);
             ddTestTypes.DataSource = DBC.Vaccine.GetAllVaccineAsDataTable();
             ddTestTypes.DisplayMember = "vName";
@@ -66,7 +66,7 @@ namespace ClinicApp.PL
             dgv_childVaccine.Columns["vacMust"].Width = 150;
             dgv_childVaccine.Columns["vacMust"].ReadOnly = true;
 
-            System.Windows.Forms.DataGridViewComboBoxColumn ddtvStatus = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            System.Windows.Forms.DataGridViewComboBoxColumn ddtvStatus = new LookupComboBoxColumn();
             tlt.GetFixedObjects(ddtvStatus, "childVaccine");
             BL.MyTools.NewDGVComboBoxColumns(ddtvStatus, "status", tlt.GetTextLabel(162), 100, 100);
             dgv_childVaccine.Columns.Add(ddtvStatus);

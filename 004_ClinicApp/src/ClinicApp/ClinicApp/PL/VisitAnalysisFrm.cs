@@ -57,7 +57,7 @@ namespace ClinicApp.PL
             #region main dgv
             dgv_mainAnalysis.Columns.Add("m_rID", "");
             dgv_mainAnalysis.Columns["m_rID"].Visible = false;
-            DataGridViewComboBoxColumn m_aName = new DataGridViewComboBoxColumn();
+            DataGridViewComboBoxColumn m_aName = new LookupComboBoxColumn();
             m_aName.DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing;
             m_aName.DataSource = Analysis.GetAllAnalysisByMain(true);
             m_aName.AutoComplete = true;
@@ -78,7 +78,7 @@ namespace ClinicApp.PL
             #region sec dgv
             dgv_secAnalysis.Columns.Add("s_rID", "");
             dgv_secAnalysis.Columns["s_rID"].Visible = false;
-            DataGridViewComboBoxColumn s_aName = new DataGridViewComboBoxColumn();
+            DataGridViewComboBoxColumn s_aName = new LookupComboBoxColumn();
             s_aName.DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing;
             s_aName.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
             s_aName.DataSource = Analysis.GetAllAnalysisByMain(false);

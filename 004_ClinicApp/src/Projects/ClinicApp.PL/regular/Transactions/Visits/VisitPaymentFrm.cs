@@ -96,7 +96,7 @@ namespace ClinicApp.PL
             dgv_PaymentDetails.Columns["ID"].Visible = false;
             dgv_PaymentDetails.Columns["ID"].Width = 70;
 
-            DataGridViewComboBoxColumn c1 = new DataGridViewComboBoxColumn();
+            DataGridViewComboBoxColumn c1 = new LookupComboBoxColumn();
             {
                 c1.DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing;
             }
