@@ -55,6 +55,7 @@ namespace ClinicApp.PL
             DataGridViewCheckBoxColumn column = new DataGridViewCheckBoxColumn();
             column.HeaderText = tlt.GetTextLabel(140);
             column.Name = "select";
+            column.ReadOnly = true; // ticked by dgv_analysis_CellClick alone (Mono would tick the cell a second time)
 
             dgv_analysis.Columns.Add("searchId", "");
             dgv_analysis.Columns["searchId"].Visible = false;
