@@ -75,6 +75,8 @@ namespace ClinicApp.Tests
             using (TestDb.Clinic())
             {
                 Assert.True(TransDB.Instance.ExecuteTrans(Seed));
+                string patientFile = XMLTools.XMLObjects.SerializeObject(new DBC.PatientImages { imgPath = "./Visits/1", imgNote = "scans" });
+                Assert.True(TransDB.Instance.ExecuteTrans("UPDATE Patient SET otherprops = N'" + patientFile + "' WHERE pID = 1"));
                 Form visit = OpenVisit("New", "1");
                 Get<TextBox>(visit, "txt_visOffers").Text = "cough";
                 Get<TextBox>(visit, "txt_visDiagnosis").Text = "bronchitis";
@@ -120,6 +122,7 @@ namespace ClinicApp.Tests
                 Assert.Equal("2", Get<TextBox>(visit, "txt_visId").Text);
                 visit.Close();
                 Assert.Equal("penicillin", Scalar("SELECT sensitive FROM Patient WHERE pID = 1"));
+                Assert.Equal(patientFile, Scalar("SELECT otherprops FROM Patient WHERE pID = 1"));
 
                 visit = OpenVisit("update", "1", "1");
                 Assert.Equal(new[] { "cough", "bronchitis", "penicillin" }, new[] { "txt_visOffers", "txt_visDiagnosis", "txt_patSensitive" }.Select(n => Get<TextBox>(visit, n).Text));

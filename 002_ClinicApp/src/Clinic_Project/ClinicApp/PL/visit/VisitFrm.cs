@@ -283,7 +283,9 @@ namespace ClinicApp.PL
                 _pat.PreSurgery = txt_patPreSurgery.Text;
                 _pat.FamilyDis = txt_patfamilyDis.Text;
                 _pat.OldDis = txt_patoldDis.Text;
-
+                Patient stored = Patient.GetPatientById(_pat.ID); // the visit's patient update also writes these two
+                _pat.ExtraPropsXML = stored.ExtraPropsXML;
+                _pat.Tag = stored.Tag;
             }
             catch (Exception ex)
             {
