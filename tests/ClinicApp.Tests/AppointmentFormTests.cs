@@ -9,6 +9,7 @@ using ClinicApp.DBC;
 using ClinicApp.PL;
 using DAL;
 using Xunit;
+using static ClinicApp.Tests.Ui;
 
 namespace ClinicApp.Tests
 {
@@ -16,15 +17,7 @@ namespace ClinicApp.Tests
     {
         private static readonly TextLabelTools tlt = new TextLabelTools();
 
-        private static T Get<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
-        }
 
-        private static void Raise(Control c, string method, EventArgs e)
-        {
-            typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { e });
-        }
 
         /// <summary>Presses a mouse button on the appointment's row, as the user does to pick it or open its menu.</summary>
         private static void Click(AppointmentFrm f, int row, MouseButtons button)

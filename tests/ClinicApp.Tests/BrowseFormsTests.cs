@@ -11,6 +11,7 @@ using ClinicApp.PL;
 using DAL;
 using Xunit;
 using Excel = Microsoft.Office.Interop.Excel;
+using static ClinicApp.Tests.Ui;
 
 namespace ClinicApp.Tests
 {
@@ -18,16 +19,8 @@ namespace ClinicApp.Tests
     {
         private static readonly TextLabelTools tlt = new TextLabelTools();
 
-        private static T Get<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
-        }
 
         /// <summary>Calls a control's protected On... method, as the user's mouse does.</summary>
-        private static void Raise(Control c, string method, EventArgs e)
-        {
-            c.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null).Invoke(c, new object[] { e });
-        }
 
         private static DataGridViewCellMouseEventArgs Cell(int row, MouseButtons button)
         {
@@ -41,10 +34,6 @@ namespace ClinicApp.Tests
             return new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0);
         }
 
-        private static string[] Column(DataGridView g, string name)
-        {
-            return g.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[name].Value)).ToArray();
-        }
 
         private static string SavedExcel(Action export)
         {

@@ -7,6 +7,7 @@ using BL;
 using ClinicApp.PL;
 using DAL;
 using Xunit;
+using static ClinicApp.Tests.Ui;
 
 namespace ClinicApp.Tests
 {
@@ -15,8 +16,6 @@ namespace ClinicApp.Tests
     {
         private static readonly TextLabelTools tlt = new TextLabelTools();
 
-        private static T Get<T>(object form, string name)
-            => (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
 
         private static string L(int id)
             => tlt.GetTextLabel(id);
@@ -36,11 +35,7 @@ namespace ClinicApp.Tests
             return TestDb.Answering(Get<ToolStripMenuItem>(f, "deleteToolStripMenuItem").PerformClick, answers).ToArray();
         }
 
-        private static string[] Column(DataGridView dgv, string name)
-            => dgv.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[name].Value)).ToArray();
 
-        private static object Scalar(string sql)
-            => TransDB.Instance.SelectScaler(sql);
 
         /// <summary>Types the texts into the form's fields: field name, text, field name, text...</summary>
         private static void Set(Form f, params string[] fieldsAndTexts)

@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using ClinicApp.PL;
 using DAL;
 using Xunit;
+using static ClinicApp.Tests.Ui;
 
 namespace ClinicApp.Tests
 {
@@ -15,17 +16,12 @@ namespace ClinicApp.Tests
     /// lookup values), the clinic expense form and the help screen, driven as the program opens them.</summary>
     public class LookupFormsTests
     {
-        private static T Get<T>(object form, string name) =>
-            (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
 
         private static void Set(Form form, string name, string text) => Get<TextBox>(form, name).Text = text;
 
         private static string L(int id) => new BL.TextLabelTools().GetTextLabel(id);
 
-        private static object Scalar(string sql) => TransDB.Instance.SelectScaler(sql);
 
-        private static string[] Column(DataGridView grid, string column) =>
-            grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[column].Value)).ToArray();
 
         /// <summary>Presses a mouse button on a row of the grid, as the user does to pick it (left) or open its menu (right).</summary>
         private static void Press(DataGridView grid, int row, MouseButtons button = MouseButtons.Left)

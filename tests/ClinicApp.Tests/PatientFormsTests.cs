@@ -10,18 +10,12 @@ using ClinicApp.DBC;
 using ClinicApp.PL;
 using DAL;
 using Xunit;
+using static ClinicApp.Tests.Ui;
 
 namespace ClinicApp.Tests
 {
     public class PatientFormsTests
     {
-        private static T Get<T>(object form, string name)
-        {
-            Type t = form.GetType();
-            while (t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance) == null)
-                t = t.BaseType;
-            return (T)t.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
-        }
 
         private static void Places()
         {

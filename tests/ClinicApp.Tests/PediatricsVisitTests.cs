@@ -12,6 +12,7 @@ using ClinicApp.PL;
 using CrystalDecisions.CrystalReports.Engine;
 using DAL;
 using Xunit;
+using static ClinicApp.Tests.Ui;
 
 namespace ClinicApp.Tests
 {
@@ -44,16 +45,8 @@ namespace ClinicApp.Tests
             System_Varibles._CLINIC_TYPE = clinic;
         }
 
-        private static T Get<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
-        }
 
         /// <summary>Raises a control's event as the user's action does (e.g. "OnMouseDoubleClick").</summary>
-        private static void Raise(Control c, string onEvent, EventArgs e)
-        {
-            c.GetType().GetMethod(onEvent, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null).Invoke(c, new object[] { e });
-        }
 
         private static int AddChild(string name)
         {

@@ -4,6 +4,7 @@ using System.Linq;
 using BL;
 using ClinicApp.DBC;
 using Xunit;
+using static ClinicApp.Tests.Ui;
 
 namespace ClinicApp.Tests
 {
@@ -12,11 +13,6 @@ namespace ClinicApp.Tests
     public class RecordsTests
     {
         private static readonly TextLabelTools Labels = new TextLabelTools();
-
-        private static object[] Column(DataTable table, string name)
-        {
-            return table.Rows.Cast<DataRow>().Select(r => r[name]).ToArray();
-        }
 
         private static Patient NewPatient(string name, DateTime firstVisit)
         {

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using BL;
 using ClinicApp.DBC;
 using Xunit;
+using static ClinicApp.Tests.Ui;
 
 namespace ClinicApp.Tests
 {
@@ -13,11 +14,6 @@ namespace ClinicApp.Tests
     public class ReferenceDataTests
     {
         private static readonly TextLabelTools Labels = new TextLabelTools();
-
-        private static object[] Column(DataTable table, string name)
-        {
-            return table.Rows.Cast<DataRow>().Select(r => r[name]).ToArray();
-        }
 
         [Fact]
         public void CitiesTownsAndHospitalsAreKeptAndACityInUseIsNotDeleted()

@@ -6,6 +6,7 @@ using BL;
 using ClinicApp.PL;
 using DAL;
 using Xunit;
+using static ClinicApp.Tests.Ui;
 
 namespace ClinicApp.Tests
 {
@@ -14,8 +15,6 @@ namespace ClinicApp.Tests
     {
         private static readonly TextLabelTools tlt = new TextLabelTools();
 
-        private static T Get<T>(object form, string name)
-            => (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
 
         private static string L(int id)
             => tlt.GetTextLabel(id);

@@ -6,6 +6,7 @@ using BL;
 using ClinicApp.DBC;
 using DAL;
 using Xunit;
+using static ClinicApp.Tests.Ui;
 
 namespace ClinicApp.Tests
 {
@@ -14,11 +15,6 @@ namespace ClinicApp.Tests
     /// surgeries and payments found by their dates.</summary>
     public class VisitDataTests
     {
-        private static object[] Column(DataTable table, string name)
-        {
-            return table.Rows.Cast<DataRow>().Select(r => r[name]).ToArray();
-        }
-
         private static int Count(string table, string where)
         {
             return Convert.ToInt32(TransDB.Instance.SelectScaler("SELECT COUNT(*) FROM " + table + " WHERE " + where));

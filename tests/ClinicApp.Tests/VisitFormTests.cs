@@ -8,6 +8,7 @@ using BL;
 using ClinicApp.PL;
 using DAL;
 using Xunit;
+using static ClinicApp.Tests.Ui;
 
 namespace ClinicApp.Tests
 {
@@ -21,10 +22,6 @@ namespace ClinicApp.Tests
             + " INSERT INTO InsuranceCo VALUES (1, N'Care', 80, N'');"
             + " INSERT INTO OphthalImgType VALUES (1, N'X-ray')";
 
-        internal static T Get<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
-        }
 
         internal static void Click(object form, string button)
         {
@@ -58,10 +55,6 @@ namespace ClinicApp.Tests
             return f.Controls.OfType<CrystalDecisions.Windows.Forms.CrystalReportViewer>().Single().Controls.OfType<TextBox>().Single().Text;
         }
 
-        internal static object Scalar(string sql)
-        {
-            return TransDB.Instance.SelectScaler(sql);
-        }
 
         /// <summary>The first row of a query, each value as text.</summary>
         internal static string Row(string sql)

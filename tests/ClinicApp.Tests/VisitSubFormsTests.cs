@@ -10,6 +10,7 @@ using ClinicApp.PL;
 using DAL;
 using Xunit;
 using static ClinicApp.Tests.VisitFormTests;
+using static ClinicApp.Tests.Ui;
 
 namespace ClinicApp.Tests
 {
