@@ -1,5 +1,5 @@
-using BL;
-using DAL;
+using ClinicApp.BL;
+using ClinicApp.DAL;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,4 +1,4 @@
-using BL;
+using ClinicApp.BL;
 using DAL;
 using System;
 using System.Collections.Generic;

@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using ClinicApp.DBC;
-using BL;
+using ClinicApp.BL;
 using AdminTools.CommonUtilities;
 using DAL;
 namespace ClinicApp.PL

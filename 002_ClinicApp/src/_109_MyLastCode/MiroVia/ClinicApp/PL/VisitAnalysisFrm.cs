@@ -6,7 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 
 using ClinicApp.DBC;
-using BL;
+using ClinicApp.BL;
 using AdminTools.CommonUtilities;
 
 namespace ClinicApp.PL

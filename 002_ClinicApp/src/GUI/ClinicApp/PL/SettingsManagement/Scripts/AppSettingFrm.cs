@@ -4,8 +4,8 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using System.IO;
-using BL;
-using DAL;
+using ClinicApp.BL;
+using ClinicApp.DAL;
 namespace ClinicApp.PL
 {
     public partial class AppSettingFrm : Form
