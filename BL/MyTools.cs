@@ -81,10 +81,11 @@ namespace BL
         /// <summary>As KeyPressEnter; the control takes the colour, and with numbersOnly only digits and one decimal point are let in.</summary>
         public static void KeyPressEnter(object sender, KeyPressEventArgs e, Color color, bool numbersOnly)
         {
-            if (sender is Control)
-                ((Control)sender).BackColor = color;
+            Control c = sender as Control;
+            if (c != null)
+                c.BackColor = color;
             if (numbersOnly && !char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar)
-                && !(e.KeyChar == '.' && !((sender as Control) ?? new Control()).Text.Contains(".")))
+                && !(e.KeyChar == '.' && (c == null || !c.Text.Contains("."))))
             {
                 e.Handled = true;
                 return;

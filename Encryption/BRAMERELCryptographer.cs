@@ -60,16 +60,11 @@ namespace Encryption
                 byte[] hash = sha.ComputeHash(Encoding.UTF8.GetBytes(key ?? ""));
                 Aes aes = Aes.Create();
                 aes.Key = hash;
-                aes.IV = sha.ComputeHash(hash).Take16();
+                byte[] iv = new byte[16];
+                Array.Copy(sha.ComputeHash(hash), iv, iv.Length);
+                aes.IV = iv;
                 return aes;
             }
-        }
-
-        private static byte[] Take16(this byte[] bytes)
-        {
-            byte[] iv = new byte[16];
-            Array.Copy(bytes, iv, 16);
-            return iv;
         }
     }
 }

@@ -29,7 +29,7 @@ namespace ClinicApp.PL
 
         public MainFrm()
         {
-            Text = System_Varibles._CULTURE == "ar" ? "العيادة" : "Clinic";
+            Text = T("العيادة", "Clinic");
             WindowState = FormWindowState.Maximized;
             ClientSize = new Size(1000, 600);
             Panel search = new Panel { Dock = DockStyle.Top, Height = 40 };
@@ -86,7 +86,7 @@ namespace ClinicApp.PL
         }
 
         /// <summary>Shows the form modally, then refreshes the patient list.</summary>
-        private void Show(Form f)
+        private void Open(Form f)
         {
             using (f)
                 f.ShowDialog(this);
@@ -122,51 +122,51 @@ namespace ClinicApp.PL
         private void BuildMenu()
         {
             ToolStripMenuItem file = Menu("ملف", "File");
-            Item(file, "تهيئة الاتصال", "Database connection", () => Show(new AdminTools.DbConnectionForm()));
+            Item(file, "تهيئة الاتصال", "Database connection", () => Open(new AdminTools.DbConnectionForm()));
             Item(file, "نسخة احتياطية للبيانات", "Back up the database", BackupDialog);
             Item(file, "استرجاع نسخة احتياطية", "Restore a backup", RestoreDialog);
-            Item(file, "إعدادات عامة", "Settings", () => Show(new AppSettingFrm()));
-            Item(file, "إدارة الحسابات", "User accounts", () => Show(new UserAccountManagement()));
+            Item(file, "إعدادات عامة", "Settings", () => Open(new AppSettingFrm()));
+            Item(file, "إدارة الحسابات", "User accounts", () => Open(new UserAccountManagement()));
             Item(file, "خروج", "Exit", Close);
 
             ToolStripMenuItem patients = Menu("المرضى", "Patients");
             Item(patients, "مريض جديد", "New patient", () => OpenPatient("New"));
             Item(patients, "تعديل بطاقة المريض", "Edit patient", () => OpenPatient("update"));
-            Item(patients, "زيارة جديدة", "New visit", () => WithPatient(id => Show(NewVisitForm(id))));
-            Item(patients, "زيارات سابقة", "Patient's visits", () => WithPatient(id => Show(new VisitShowFrm { PId = id })));
-            Item(patients, "الصور الشعاعية", "Patient's images", () => WithPatient(id => Show(new AikoShowFrm { PID = id })));
-            Item(patients, "التنظير", "Patient's endoscopy", () => WithPatient(id => Show(new EndoscopyShowFrm { PID = id })));
-            Item(patients, "حسابات المريض", "Patient's payments", () => WithPatient(id => Show(new VisitPaymentsShowFrm { PID = id })));
-            Item(patients, "تخطيط الزيارة الأخيرة", "Latest visit's tracings", () => WithLastVisit((id, v, date) => Show(new VisitECG { VID = v, Form_mode = "update",
+            Item(patients, "زيارة جديدة", "New visit", () => WithPatient(id => Open(NewVisitForm(id))));
+            Item(patients, "زيارات سابقة", "Patient's visits", () => WithPatient(id => Open(new VisitShowFrm { PId = id })));
+            Item(patients, "الصور الشعاعية", "Patient's images", () => WithPatient(id => Open(new AikoShowFrm { PID = id })));
+            Item(patients, "التنظير", "Patient's endoscopy", () => WithPatient(id => Open(new EndoscopyShowFrm { PID = id })));
+            Item(patients, "حسابات المريض", "Patient's payments", () => WithPatient(id => Open(new VisitPaymentsShowFrm { PID = id })));
+            Item(patients, "تخطيط الزيارة الأخيرة", "Latest visit's tracings", () => WithLastVisit((id, v, date) => Open(new VisitECG { VID = v, Form_mode = "update",
                 Path = Visit.GetVisitAikoImgUrlById(v), patID = id.ToString(), patName = Patient.GetPatientNameByID(id), visDate = date.ToShortDateString() })));
-            Item(patients, "صور الزيارة الأخيرة", "Latest visit's images", () => WithLastVisit((id, v, date) => Show(new VisitImagesFrm { VID = v, Form_mode = "update", Path = Visit.GetVisitAikoImgUrlById(v) })));
+            Item(patients, "صور الزيارة الأخيرة", "Latest visit's images", () => WithLastVisit((id, v, date) => Open(new VisitImagesFrm { VID = v, Form_mode = "update", Path = Visit.GetVisitAikoImgUrlById(v) })));
             Item(patients, "حذف المريض", "Delete patient", DeleteSelectedPatient);
 
-            Item(Menu("المواعيد", "Appointments"), "المواعيد", "Appointments", () => Show(new AppointmentFrm()));
+            Item(Menu("المواعيد", "Appointments"), "المواعيد", "Appointments", () => Open(new AppointmentFrm()));
 
             ToolStripMenuItem accounts = Menu("الحسابات", "Accounts");
-            Item(accounts, "حسابات العيادة", "Clinic accounts", () => Show(new VisitPaymentsShowFrm()));
-            Item(accounts, "إضافة مصروف للعيادة", "Add clinic expense", () => Show(new AddClinicOutLay { form_mode = "New" }));
-            Item(accounts, "العمليات الجراحية", "Surgeries", () => Show(new SurgeryAllShowFrm()));
+            Item(accounts, "حسابات العيادة", "Clinic accounts", () => Open(new VisitPaymentsShowFrm()));
+            Item(accounts, "إضافة مصروف للعيادة", "Add clinic expense", () => Open(new AddClinicOutLay { form_mode = "New" }));
+            Item(accounts, "العمليات الجراحية", "Surgeries", () => Open(new SurgeryAllShowFrm()));
 
             ToolStripMenuItem lists = Menu("البيانات الأساسية", "Lists");
-            Item(lists, "الأدوية", "Drugs", () => Show(new DrugsManagementFrm()));
-            Item(lists, "التحاليل", "Lab analyses", () => Show(new AnalysisFrm()));
-            Item(lists, "اللقاحات", "Vaccines", () => Show(new VaccineManagementFrm()));
-            Item(lists, "المشافي", "Hospitals", () => Show(new HospitalFrm()));
-            Item(lists, "المحافظات", "Governorates", () => Show(new CityManagementFrm()));
-            Item(lists, "المدن", "Cities", () => Show(new TownManagementFrm()));
-            Item(lists, "شركات التأمين", "Insurance companies", () => Show(new InsuranceCoManagementFrm()));
-            Item(lists, "شرائح المعاينة", "Visit price slices", () => Show(new VisitPriceSliceManagement()));
-            Item(lists, "تفاصيل حساب الزيارة", "Visit payment details", () => Show(new PaymentDetailsManagementFrm()));
-            Item(lists, "أنواع المصاريف", "Expense types", () => Show(new ValuesManagementFrm { form_type = "OutLayType" }));
-            Item(lists, "أنواع الصور", "Image types", () => Show(new ValuesManagementFrm { form_type = "EyeImgType" }));
-            Item(lists, "أنواع العدسات", "Lens types", () => Show(new ValuesManagementFrm { form_type = "LensType" }));
-            Item(lists, "إجراءات الزيارة", "Visit actions", () => Show(new ValuesManagementFrm { form_type = "ActionType" }));
-            Item(lists, "شرائح المراجعة", "Review slices", () => Show(new ValuesManagementFrm { form_type = "ActionArea" }));
-            Item(lists, "قاموس الكلمات", "Word dictionary", () => Show(new VisitSpecManagementFrm()));
+            Item(lists, "الأدوية", "Drugs", () => Open(new DrugsManagementFrm()));
+            Item(lists, "التحاليل", "Lab analyses", () => Open(new AnalysisFrm()));
+            Item(lists, "اللقاحات", "Vaccines", () => Open(new VaccineManagementFrm()));
+            Item(lists, "المشافي", "Hospitals", () => Open(new HospitalFrm()));
+            Item(lists, "المحافظات", "Governorates", () => Open(new CityManagementFrm()));
+            Item(lists, "المدن", "Cities", () => Open(new TownManagementFrm()));
+            Item(lists, "شركات التأمين", "Insurance companies", () => Open(new InsuranceCoManagementFrm()));
+            Item(lists, "شرائح المعاينة", "Visit price slices", () => Open(new VisitPriceSliceManagement()));
+            Item(lists, "تفاصيل حساب الزيارة", "Visit payment details", () => Open(new PaymentDetailsManagementFrm()));
+            Item(lists, "أنواع المصاريف", "Expense types", () => Open(new ValuesManagementFrm { form_type = "OutLayType" }));
+            Item(lists, "أنواع الصور", "Image types", () => Open(new ValuesManagementFrm { form_type = "EyeImgType" }));
+            Item(lists, "أنواع العدسات", "Lens types", () => Open(new ValuesManagementFrm { form_type = "LensType" }));
+            Item(lists, "إجراءات الزيارة", "Visit actions", () => Open(new ValuesManagementFrm { form_type = "ActionType" }));
+            Item(lists, "شرائح المراجعة", "Review slices", () => Open(new ValuesManagementFrm { form_type = "ActionArea" }));
+            Item(lists, "قاموس الكلمات", "Word dictionary", () => Open(new VisitSpecManagementFrm()));
 
-            Item(Menu("مساعدة", "Help"), "مساعدة", "Help", () => Show(new HelpFrm()));
+            Item(Menu("مساعدة", "Help"), "مساعدة", "Help", () => Open(new HelpFrm()));
         }
 
         #endregion
@@ -206,18 +206,10 @@ namespace ClinicApp.PL
 
         public void OpenPatient(string mode)
         {
-            PatientFrm f = new PatientFrm { form_mode = mode, AdminRole = IsAdmin() };
             if (mode == "update")
-            {
-                f.patID = SelectedPatientID();
-                if (f.patID < 0)
-                {
-                    f.Dispose();
-                    WithPatient(id => { });
-                    return;
-                }
-            }
-            Show(f);
+                WithPatient(id => Open(new PatientFrm { form_mode = mode, patID = id, AdminRole = IsAdmin() }));
+            else
+                Open(new PatientFrm { form_mode = mode, AdminRole = IsAdmin() });
         }
 
         /// <summary>The logged-in account has the type of account 1, the system's administrator (see UserAccountManagement).</summary>
@@ -266,24 +258,29 @@ namespace ClinicApp.PL
             return done;
         }
 
+        /// <summary>Asks for a backup file, starting in the backup folder of the settings.</summary>
+        private bool Chosen(FileDialog d)
+        {
+            d.Filter = "Backup (*.bak)|*.bak";
+            if (Directory.Exists(System_Varibles._URL_BACKUP_FILES))
+                d.InitialDirectory = System_Varibles._URL_BACKUP_FILES;
+            return d.ShowDialog(this) == DialogResult.OK;
+        }
+
         private void BackupDialog()
         {
-            using (SaveFileDialog d = new SaveFileDialog { Filter = "Backup (*.bak)|*.bak", FileName = System_Varibles._DATABASE + ".bak" })
+            using (SaveFileDialog d = new SaveFileDialog { FileName = System_Varibles._DATABASE + ".bak" })
             {
-                if (Directory.Exists(System_Varibles._URL_BACKUP_FILES))
-                    d.InitialDirectory = System_Varibles._URL_BACKUP_FILES;
-                if (d.ShowDialog(this) == DialogResult.OK)
+                if (Chosen(d))
                     MessageBox.Show(Backup(d.FileName) ? T("تم حفظ النسخة الاحتياطية", "The backup is saved") : T("لم يتم حفظ النسخة الاحتياطية", "The backup failed"), Text);
             }
         }
 
         private void RestoreDialog()
         {
-            using (OpenFileDialog d = new OpenFileDialog { Filter = "Backup (*.bak)|*.bak" })
+            using (OpenFileDialog d = new OpenFileDialog())
             {
-                if (Directory.Exists(System_Varibles._URL_BACKUP_FILES))
-                    d.InitialDirectory = System_Varibles._URL_BACKUP_FILES;
-                if (d.ShowDialog(this) == DialogResult.OK
+                if (Chosen(d)
                     && MessageBox.Show(T("ستحل النسخة محل البيانات الحالية. متابعة؟", "The backup will replace the current data. Go on?"), Text, MessageBoxButtons.YesNo) == DialogResult.Yes)
                     MessageBox.Show(Restore(d.FileName) ? T("تم استرجاع النسخة الاحتياطية", "The backup is restored") : T("لم يتم استرجاع النسخة الاحتياطية", "The restore failed"), Text);
             }

@@ -1,29 +1,17 @@
 using System;
-using System.Windows.Forms;
 using ClinicApp.DBC;
 using ClinicApp.PL.Reports.CrystalReport;
-using CrystalDecisions.Windows.Forms;
 using DAL;
 
 namespace ClinicApp.PL
 {
-    /// <summary>The visit report (VisitReportEnCR) of Vis and Pat, shown in the report viewer.</summary>
-    public class ReportVisitFrm : Form
+    /// <summary>The visit report (VisitReportEnCR) of Vis and Pat, shown in the report preview.</summary>
+    public class ReportVisitFrm : CRReportView
     {
         public Visit Vis;
         public Patient Pat;
-        private CrystalReportViewer crystalReportViewer1 = new CrystalReportViewer { Dock = DockStyle.Fill };
 
-        public ReportVisitFrm()
-        {
-            this.Controls.Add(crystalReportViewer1);
-            this.StartPosition = FormStartPosition.CenterScreen;
-            this.WindowState = FormWindowState.Maximized;
-            this.Load += new EventHandler(this.ReportVisitFrm_Load);
-            new AdminTools.CommonUtilities.CultureLanguageTools().SetCurrentCulture(this);
-        }
-
-        private void ReportVisitFrm_Load(object sender, EventArgs e)
+        protected override void OnLoad(EventArgs e)
         {
             try
             {
@@ -51,12 +39,13 @@ namespace ClinicApp.PL
                 rpt.SetParameterValue("visDiagnosis", Vis.Diagnosis);
                 rpt.SetParameterValue("visTreatment", Vis.Treatment);
                 rpt.SetParameterValue("visNotes", Vis.Notes);
-                crystalReportViewer1.ReportSource = rpt;
+                _report = rpt;
             }
             catch (Exception ex)
             {
                 BL.MyTools.ShowError(ex);
             }
+            base.OnLoad(e);
         }
     }
 }
