@@ -62,6 +62,7 @@ namespace ClinicApp.Tests
                 Assert.Equal(new[] { new TextLabelTools().GetTextLabel(370) }, boxes);
                 string printed = File.ReadAllText(CrystalDecisions.CrystalReports.Engine.ReportDocument.LastPrintPath);
                 Assert.Contains("DoctorInof_param: Dr. Hadi", printed);
+                Assert.Contains("PatientName_param: Samir", printed);
                 Assert.Contains("Aspirin\nالعيار: 100 mg", printed);
                 Assert.Contains("Amoxil\nالعيار: 500 mg", printed);
                 File.Delete(CrystalDecisions.CrystalReports.Engine.ReportDocument.LastPrintPath);
@@ -102,6 +103,7 @@ namespace ClinicApp.Tests
                 }));
                 Assert.Contains("Discount_param: 15", reports["bill"]);
                 Assert.Contains("Total_param: 85", reports["bill"]);
+                Assert.Contains("PatientName_param: Samir", reports["bill"]);
                 Assert.Contains("PatientName_param: Samir", reports["lab"]);
                 Assert.Contains("13.5", reports["lab"]);
                 Assert.Contains("LabName_param: Central Lab", reports["request"]);
@@ -137,6 +139,30 @@ namespace ClinicApp.Tests
                 Assert.Equal(new[] { new TextLabelTools().GetTextLabel(1) }, TestDb.Answering(() => Click(visit, "btn_save_close")));
                 Assert.Equal("2|80", Row("SELECT SID, Amount FROM VisitPayment WHERE VID = 1"));
                 Assert.Equal("1|INS-7|True", Row("SELECT CID, INumber, Approved FROM InsuranceDetails WHERE VID = 1"));
+            }
+        }
+
+        [Fact]
+        public void EachVisitSavedOnOneFormKeepsItsOwnBill()
+        {
+            using (TestDb.Clinic())
+            {
+                Assert.True(TransDB.Instance.ExecuteTrans(Seed));
+                Form visit = OpenVisit("New", "1");
+                string[] discountShown = new string[2];
+                for (int i = 0; i < 2; i++)
+                {
+                    Assert.Empty(TestDb.Answering(() => Click(visit, "btn_openVisitPaymentfrm"), f =>
+                    {
+                        discountShown[i] = Get<TextBox>(f, "txt_discount").Text;
+                        Get<TextBox>(f, "txt_discount").Text = i == 0 ? "20" : "5";
+                        Click(f, "btn_save");
+                    }));
+                    Assert.Equal(new[] { new TextLabelTools().GetTextLabel(1) }, TestDb.Answering(() => Click(visit, "btn_save")));
+                }
+                visit.Close();
+                Assert.NotEqual("20", discountShown[1]);
+                Assert.Equal(new[] { "20", "5" }, new[] { 1, 2 }.Select(v => Row("SELECT Discount FROM VisitPayment WHERE VID = " + v)));
             }
         }
 

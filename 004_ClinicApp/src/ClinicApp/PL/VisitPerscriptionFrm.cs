@@ -42,6 +42,8 @@ namespace ClinicApp.PL
 
         private String errorOccurred="";
 
+        private String patientName = "";
+
 
         public List<DBC.Perscription> PerList
         {
@@ -66,6 +68,12 @@ namespace ClinicApp.PL
         {
             get { return advicesSelected; }
             set { advicesSelected = value; }
+        }
+
+        public string PatientName
+        {
+            get { return patientName; }
+            set { patientName = value; }
         }
 
 
@@ -691,7 +699,7 @@ namespace ClinicApp.PL
 
                     cReport.SetParameterValue("DoctorInof_param", DAL.System_Varibles._DOCTOR_NAME);
                     cReport.SetParameterValue("DoctorQual_param", DAL.System_Varibles._DOCTOR_QUALIFICATION);
-                    cReport.SetParameterValue("PatientName_param", "smsmsm");
+                    cReport.SetParameterValue("PatientName_param", patientName);
                     cReport.SetParameterValue("ContactInfo_param", DAL.System_Varibles._DOCTOR_PHONE);
                     cReport.SetParameterValue("AddressInfo_param", DAL.System_Varibles._CLINIC_ADDRESS);
 

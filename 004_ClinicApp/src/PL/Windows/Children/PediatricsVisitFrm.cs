@@ -94,6 +94,10 @@ namespace ClinicApp.PL
             visitReview = null;
             visitPers = null;
             sur = null;
+            inDe = null;
+            advicdesSelected = null;
+            videoUrl = "";
+            endoscopyInfo = "";
             aikoInfo = "";
             aikoImgType = "";
             aikoImgPath = "";
@@ -778,6 +782,7 @@ namespace ClinicApp.PL
             VisitPaymentFrm _showVisitPaymentFrm = new VisitPaymentFrm();
             _showVisitPaymentFrm.VID = Convert.ToInt32(txt_visId.Text);
             _showVisitPaymentFrm.Form_mode = form_mode;
+            _showVisitPaymentFrm.PatName = txt_patName.Text;
             if (visPay != null)
             {
                 _showVisitPaymentFrm.VisitPay = visPay;
@@ -877,6 +882,7 @@ namespace ClinicApp.PL
             VisitPerscriptionFrm _showVisitPersFrm = new VisitPerscriptionFrm();
             _showVisitPersFrm.VID = vID;
             _showVisitPersFrm.Form_mode = form_mode;
+            _showVisitPersFrm.PatientName = txt_patName.Text;
             if (visitPers != null)
             {
                 _showVisitPersFrm.PerList = visitPers;

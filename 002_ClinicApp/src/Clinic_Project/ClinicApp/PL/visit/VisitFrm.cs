@@ -126,6 +126,12 @@ namespace ClinicApp.PL
             visitReview = null;
             visitPers = null;
             sur = null;
+            visPay = null;
+            payDeList = null;
+            inDe = null;
+            advicdesSelected = null;
+            videoUrl = "";
+            endoscopyInfo = "";
             aikoInfo = "";
             aikoImgType = "";
             aikoImgPath = "";
@@ -608,6 +614,7 @@ namespace ClinicApp.PL
             VisitPerscriptionFrm perscriptionFrm = new VisitPerscriptionFrm();
             perscriptionFrm.VID = Convert.ToInt32(txt_visId.Text);
             perscriptionFrm.Form_mode = this.form_mode;
+            perscriptionFrm.PatientName = txt_patName.Text;
             if (visitPers != null)
             {
                 perscriptionFrm.PerList = visitPers;
@@ -626,6 +633,7 @@ namespace ClinicApp.PL
             VisitPaymentFrm visitPaymentFrm = new VisitPaymentFrm();
             visitPaymentFrm.VID = Convert.ToInt32(txt_visId.Text);
             visitPaymentFrm.Form_mode = this.form_mode;
+            visitPaymentFrm.PatName = txt_patName.Text;
             if (visPay != null)
             {
                 visitPaymentFrm.VisitPay = visPay;
