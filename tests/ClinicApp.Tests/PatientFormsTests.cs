@@ -123,6 +123,23 @@ namespace ClinicApp.Tests
         }
 
         [Fact]
+        public void EditedPatientKeepsTheHistoryAndBirthDataTheVisitFormsStored()
+        {
+            using (TestDb.Clinic())
+            using (PatientFrm f = new PatientFrm { form_mode = "update", patID = 1 })
+            {
+                string birth = XMLTools.XMLObjects.SerializeObject(new VisitChildBasicInfo { motherName = "Huda", bornWeight = 3.2f, twins = true });
+                Patient.AddPatient(new Patient { ID = 1, FullName = "Lina", DRegister = DateTime.Today, VFirst = DateTime.Today, Age = new DateTime(2024, 3, 1),
+                    Blood = "A+", IsSomke = true, Sensitive = "penicillin", OldDis = "asthma", ExtraPropsXML = birth });
+                f.Show();
+                Get<TextBox>(f, "txt_patPhone").Text = "011222333";
+                Assert.Equal(new[] { new TextLabelTools().GetTextLabel(2) }, TestDb.Answering(Get<Button>(f, "btn_save").PerformClick));
+                Patient p = Patient.GetPatientById(1);
+                Assert.Equal(new object[] { "011222333", "A+", true, "penicillin", "asthma", birth }, new object[] { p.Phone, p.Blood, p.IsSomke, p.Sensitive, p.OldDis, p.ExtraPropsXML });
+            }
+        }
+
+        [Fact]
         public void PatientWithoutNameIsRefused()
         {
             using (TestDb.Clinic())

@@ -191,6 +191,21 @@ namespace ClinicApp.PL
                 pimg.imgPath = ImgUrl;
                 pimg.imgNote = Info;
                 pat.ExtraPropsXML = XMLObjects.SerializeObject<DBC.PatientImages>(pimg);
+                if (form_mode == "update")
+                {
+                    // the visit forms store the medical history and (paediatric edition) the birth data in otherprops
+                    DBC.Patient stored = DBC.Patient.GetPatientById(pat.ID);
+                    pat.Blood = stored.Blood;
+                    pat.PreSmoke = stored.PreSmoke;
+                    pat.IsSomke = stored.IsSomke;
+                    pat.Prestatus = stored.Prestatus;
+                    pat.PreSurgery = stored.PreSurgery;
+                    pat.Sensitive = stored.Sensitive;
+                    pat.FamilyDis = stored.FamilyDis;
+                    pat.OldDis = stored.OldDis;
+                    if (!SavedImages)
+                        pat.ExtraPropsXML = stored.ExtraPropsXML;
+                }
             }
             catch (Exception x)
             {
@@ -525,7 +540,7 @@ namespace ClinicApp.PL
             }
             pd.ShowDialog();
 
-            this.SavedImages = pd.saved;
+            this.SavedImages |= pd.saved;
             this.deletedImagesPathList = pd.DeletedImagesPathList;
             this.imagesPathList = pd.ImagesPathList;
             this.MoveImage = pd.MoveImage;
