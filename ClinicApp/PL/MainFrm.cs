@@ -85,12 +85,28 @@ namespace ClinicApp.PL
             parent.DropDownItems.Add(item);
         }
 
-        /// <summary>Shows the form modally, then refreshes the patient list.</summary>
-        private void Open(Form f)
+        /// <summary>Shows the form modally, then does what its caller does with its result, then refreshes the patient list.</summary>
+        private void Open(Form f, Action closed = null)
         {
             using (f)
                 f.ShowDialog(this);
+            closed?.Invoke();
             FillPatients();
+        }
+
+        /// <summary>What a visit form does with VisitAikoFrm's result, for a visit image screen closed saved: its images stored in the visit's folder,
+        /// which is recorded on the visit when it has none.</summary>
+        private static void StoreVisitImages(bool saved, int v, DateTime date, List<picInfo> images, List<picInfo> deleted, bool move)
+        {
+            if (!saved)
+                return;
+            string path = Visit.GetVisitAikoImgUrlById(v);
+            if (path == "")
+            {
+                path = "./Visits/" + v + " " + date.ToString("yy-MM-dd");
+                TransDB.Instance.ExecuteTrans("UPDATE Visit SET aikoImgUrl = N'" + path + "' WHERE vID = " + v);
+            }
+            VisitFrm.SaveImages(path, images, deleted, move);
         }
 
         /// <summary>Runs the action with the selected patient's ID, or says that a patient must be chosen.</summary>
@@ -122,7 +138,7 @@ namespace ClinicApp.PL
         private void BuildMenu()
         {
             ToolStripMenuItem file = Menu("ملف", "File");
-            Item(file, "تهيئة الاتصال", "Database connection", () => Open(new AdminTools.DbConnectionForm()));
+            Item(file, "تهيئة الاتصال", "Database connection", () => Open(new AdminTools.DbConnectionForm(), () => Program.Connect()));
             Item(file, "نسخة احتياطية للبيانات", "Back up the database", BackupDialog);
             Item(file, "استرجاع نسخة احتياطية", "Restore a backup", RestoreDialog);
             Item(file, "إعدادات عامة", "Settings", () => Open(new AppSettingFrm()));
@@ -137,9 +153,16 @@ namespace ClinicApp.PL
             Item(patients, "الصور الشعاعية", "Patient's images", () => WithPatient(id => Open(new AikoShowFrm { PID = id })));
             Item(patients, "التنظير", "Patient's endoscopy", () => WithPatient(id => Open(new EndoscopyShowFrm { PID = id })));
             Item(patients, "حسابات المريض", "Patient's payments", () => WithPatient(id => Open(new VisitPaymentsShowFrm { PID = id })));
-            Item(patients, "تخطيط الزيارة الأخيرة", "Latest visit's tracings", () => WithLastVisit((id, v, date) => Open(new VisitECG { VID = v, Form_mode = "update",
-                Path = Visit.GetVisitAikoImgUrlById(v), patID = id.ToString(), patName = Patient.GetPatientNameByID(id), visDate = date.ToShortDateString() })));
-            Item(patients, "صور الزيارة الأخيرة", "Latest visit's images", () => WithLastVisit((id, v, date) => Open(new VisitImagesFrm { VID = v, Form_mode = "update", Path = Visit.GetVisitAikoImgUrlById(v) })));
+            Item(patients, "تخطيط الزيارة الأخيرة", "Latest visit's tracings", () => WithLastVisit((id, v, date) =>
+            {
+                VisitECG f = new VisitECG { VID = v, Form_mode = "update", Path = Visit.GetVisitAikoImgUrlById(v), patID = id.ToString(), patName = Patient.GetPatientNameByID(id), visDate = date.ToShortDateString() };
+                Open(f, () => StoreVisitImages(f.saved, v, date, f.ImagesPathList, f.DeletedImagesPathList, f.MoveImage));
+            }));
+            Item(patients, "صور الزيارة الأخيرة", "Latest visit's images", () => WithLastVisit((id, v, date) =>
+            {
+                VisitImagesFrm f = new VisitImagesFrm { VID = v, Form_mode = "update", Path = Visit.GetVisitAikoImgUrlById(v) };
+                Open(f, () => StoreVisitImages(f.saved, v, date, f.VisitImagesPathList, f.VisitDeletedImagesPathList, f.MoveVisitImage));
+            }));
             Item(patients, "حذف المريض", "Delete patient", DeleteSelectedPatient);
 
             Item(Menu("المواعيد", "Appointments"), "المواعيد", "Appointments", () => Open(new AppointmentFrm()));

@@ -1,4 +1,7 @@
+using System.Collections.Generic;
 using System.Data;
+using System.Drawing;
+using System.Linq;
 using System.IO;
 using System.Windows.Forms;
 using ClinicApp.PL;
@@ -100,6 +103,70 @@ namespace ClinicApp.Tests
                 Assert.Equal(0, Count("SELECT COUNT(*) FROM Visit WHERE pID = 1"));
                 Assert.Equal(0, Count("SELECT COUNT(*) FROM Appointment WHERE pID = 1"));
                 Assert.Equal(1, Count("SELECT COUNT(*) FROM Visit WHERE pID = 2"));
+            }
+        }
+
+        [Fact]
+        public void NewDatabaseBuiltOnTheConnectionScreenIsListedByTheMainWindow()
+        {
+            using (TestDb.Clinic())
+            {
+                AddPatient(1, "سالم أحمد");
+                using (MainFrm main = ShownMainWindow())
+                {
+                    ToolStripItem connection = ((ToolStripMenuItem)main.menu.Items[0]).DropDownItems[0];
+                    List<string> boxes = null;
+                    Assert.Empty(TestDb.Answering(connection.PerformClick, f =>
+                    {
+                        ((ComboBox)f.Controls.Find("coBoxServerName", true)[0]).SelectedItem = "MS SQL SERVER";
+                        ((Button)f.Controls.Find("btnGetSqlServers", true)[0]).PerformClick();
+                        f.Controls.Find("txtDbName", true)[0].Text = "NewClinic";
+                        boxes = TestDb.Answering(((Button)f.Controls.Find("btnTestConnection", true)[0]).PerformClick, DialogResult.Yes);
+                        f.Close();
+                    }));
+                    Assert.Equal(2, boxes.Count); // build it? / built and tested
+                    Assert.Equal(0, main.dgv_patients.Rows.Count);
+                }
+                Assert.Equal("NewClinic", System_Varibles._DATABASE);
+                Assert.Equal(1, Count("SELECT COUNT(*) FROM UserAccount"));
+            }
+        }
+
+        [Fact]
+        public void ImagesSavedOnTheLatestVisitsTracingAndImageScreensAreStoredInItsFolderAndShownAgain()
+        {
+            using (TestDb db = TestDb.Clinic())
+            {
+                AddPatient(1, "سالم أحمد");
+                Assert.True(TransDB.Instance.ExecuteTrans("INSERT INTO Visit (vID, pID, vDate) VALUES (1, 1, '2026-02-01 10:00:00')"));
+                string[] items = { "تخطيط الزيارة الأخيرة", "صور الزيارة الأخيرة" }; // VisitECG, VisitImagesFrm
+                using (MainFrm main = ShownMainWindow())
+                {
+                    ToolStripItemCollection patients = ((ToolStripMenuItem)main.menu.Items[1]).DropDownItems;
+                    for (int screen = 0; screen < 2; screen++)
+                        Assert.Empty(TestDb.Answering(patients.Cast<ToolStripItem>().Single(i => i.Text == items[screen]).PerformClick, w =>
+                        {
+                            for (int n = 0; n < 2; n++)
+                            {
+                                string file = Path.Combine(db.Folder, "scan" + screen + n + ".png");
+                                using (Bitmap b = new Bitmap(8, 8))
+                                    b.Save(file, System.Drawing.Imaging.ImageFormat.Png);
+                                w.GetType().GetMethod("setImageToPictureBoxFlowlayout").Invoke(w, new object[] { file, n }); // what "add images" does with a chosen file
+                            }
+                            Ui.Get<Button>(w, "btn_save").PerformClick();
+                            Ui.Get<Button>(w, "btn_close").PerformClick();
+                        }));
+                    int[] shown = new int[2];
+                    for (int screen = 0; screen < 2; screen++)
+                        Assert.Empty(TestDb.Answering(patients.Cast<ToolStripItem>().Single(i => i.Text == items[screen]).PerformClick, w =>
+                        {
+                            shown[screen] = Ui.Get<FlowLayoutPanel>(w, "flowLayoutPanel1").Controls.Count;
+                            w.Close();
+                        }));
+                    Assert.Equal(new[] { 4, 4 }, shown);
+                }
+                Assert.Equal("./Visits/1 26-02-01", ClinicApp.DBC.Visit.GetVisitAikoImgUrlById(1));
+                Assert.Equal(new[] { "scan00.png", "scan01.png", "scan10.png", "scan11.png" }, Directory.GetFiles("./Visits/1 26-02-01").Select(Path.GetFileName).OrderBy(n => n));
             }
         }
 

@@ -187,7 +187,9 @@ namespace ClinicApp.PL
             }
 
         }
-        public void SaveImagesVideo(string path)
+        /// <summary>Deletes the removed images from the visit's folder (created when missing) and copies or moves the listed ones into it;
+        /// the main window's visit tracing and image screens store theirs here too.</summary>
+        public static void SaveImages(string path, List<picInfo> imagesPathList, List<picInfo> deletedImagesPathList, bool aikoMoveImage)
         {
             try
             {
@@ -223,6 +225,17 @@ namespace ClinicApp.PL
                         }
                     }
                 }
+            }
+            catch (Exception ex)
+            {
+                MyTools.ShowError(ex);
+            }
+        }
+        public void SaveImagesVideo(string path)
+        {
+            try
+            {
+                SaveImages(path, imagesPathList, deletedImagesPathList, aikoMoveImage);
                 //according to form mode 
                 if (form_mode == "update")
                 {
