@@ -77,6 +77,8 @@ namespace ClinicApp.Tests
                 DataGridView g = Get<DataGridView>(f, "dgv_visitShow");
                 Assert.Equal("أحمد علي", Get<TextBox>(f, "txt_patName").Text);
                 Assert.Equal(new[] { "1", "2", "3" }, Column(g, "vId"));
+                string[] headers = g.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText).ToArray();
+                Assert.DoesNotContain("vDate", headers);
 
                 string opened = null;
                 TestDb.Answering(() => Raise(g, "OnCellMouseDoubleClick", Cell(1, MouseButtons.Left)), v =>
@@ -92,7 +94,12 @@ namespace ClinicApp.Tests
                 Raise(g, "OnCellMouseClick", Cell(0, MouseButtons.Right));
                 Assert.Equal(new[] { tlt.GetTextLabel(47), tlt.GetTextLabel(3) }, TestDb.Answering(delete.PerformClick, DialogResult.Yes));
                 Assert.Equal(new[] { "2", "3" }, Column(g, "vId"));
+                Assert.Equal(headers, g.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText));
                 Assert.False(Visit.Is_Exist(1) || Directory.Exists(Path.Combine(db.Folder, "Visits", "1")));
+
+                g.CurrentCell = g.Rows[1].Cells["vDate"]; // a left click selects visit 3; Delete removes it, not the visit last right-clicked
+                Assert.Equal(new[] { tlt.GetTextLabel(47), tlt.GetTextLabel(3) }, TestDb.Answering(() => Raise(g, "OnKeyDown", new KeyEventArgs(Keys.Delete)), DialogResult.Yes));
+                Assert.Equal(new[] { "2" }, Column(g, "vId"));
                 Assert.True(Visit.Is_Exist(2));
             }
         }
@@ -127,6 +134,7 @@ namespace ClinicApp.Tests
 
                 string list = SavedExcel(Get<Button>(f, "btn_export").PerformClick);
                 Assert.Contains("أحمد علي", list);
+                Assert.DoesNotContain("vDate", list); // the header row holds the labels after the refresh
                 Assert.True(list.Contains("شقيقة") && list.Contains("رشح") && !list.Contains("زكام"), list);
                 string details = SavedExcel(Get<Button>(f, "btn_exportDetails").PerformClick);
                 Assert.True(details.Contains("Glucose") && details.Contains("95") && details.Contains("30"), details);
@@ -260,7 +268,7 @@ namespace ClinicApp.Tests
                 Get<ComboBox>(f, "cbx_clinicYear").SelectedItem = "2024";
                 Get<ComboBox>(f, "cbx_clinicMonth").SelectedItem = "3";
                 Assert.Equal(new[] { "i2", "o1", "i1" }, Column(g, "info"));
-                Assert.Equal(new[] { "250", "30", "10", "230" }, new[] { "txt_sumIn", "txt_sumOut", "txt_sumDiscount", "txt_result" }.Select(t => Get<TextBox>(f, t).Text));
+                Assert.Equal(new[] { "250", "30", "10", "210" }, new[] { "txt_sumIn", "txt_sumOut", "txt_sumDiscount", "txt_result" }.Select(t => Get<TextBox>(f, t).Text));
             }
         }
 

@@ -116,17 +116,22 @@ namespace ClinicApp.Tests
                 DataGridView dgv = Get<DataGridView>(f, "dgv_analysis");
                 ToolStripMenuItem add = Get<ToolStripMenuItem>(f, "addToolStripMenuItem");
                 add.PerformClick();
+                add.PerformClick(); // two rows added together, then filled: each keeps a number of its own
                 Type(dgv, 0, "aName", "Glucose");
                 Type(dgv, 0, "aUnit", "mg/dl");
-                add.PerformClick();
                 Type(dgv, 1, "aName", "Urea");
                 Assert.Equal(new[] { L(36) }, Save(f));
                 Assert.Equal(new[] { "Glucose", "Urea" }, Column(dgv, "aName"));
                 Assert.Equal("mg/dl", Scalar("SELECT aUnit FROM Analysis WHERE aName = 'Glucose'"));
 
+                System.Drawing.Rectangle r = dgv.GetCellDisplayRectangle(dgv.Columns["isMain"].Index, 1, false);
+                foreach (string e in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" }) // a click on the saved analysis' main flag
+                    Raise(dgv, e, new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0));
+
                 Type(dgv, 1, "aName", "Blood urea");
                 Assert.Equal(new[] { L(36) }, Save(f));
                 Assert.Equal(new[] { "Glucose", "Blood urea" }, Column(dgv, "aName"));
+                Assert.Equal(true, Scalar("SELECT isMain FROM Analysis WHERE aName = 'Blood urea'"));
 
                 Set(f, "txt__analysisNameSearch", "urea");
                 Assert.Equal("Blood urea", dgv.Rows[0].Cells["aName"].Value);

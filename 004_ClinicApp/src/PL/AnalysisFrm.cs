@@ -159,9 +159,10 @@ namespace ClinicApp.PL
             try
             {
                 
-                    if (dgv_analysis.Rows[i].Cells["tag"].Value.ToString() == "new" || dgv_analysis.Rows[i].Cells["tag"].Value.ToString() == "")
+                    if ((dgv_analysis.Rows[i].Cells["tag"].Value.ToString() == "new" || dgv_analysis.Rows[i].Cells["tag"].Value.ToString() == "") && dgv_analysis.Rows[i].Cells["aID"].Value.ToString() == "")
                     {
-                        dgv_analysis.Rows[i].Cells["aID"].Value = DBC.Analysis.GetNewAnalysisID() + numRecordeAddedOnce;
+                        // the added rows follow the loaded ones: each takes the next free number by its place among them
+                        dgv_analysis.Rows[i].Cells["aID"].Value = DBC.Analysis.GetNewAnalysisID() + i - (dgv_analysis.Rows.Count - numRecordeAddedOnce);
 
                     }
                     ana.ID= Convert.ToInt32(dgv_analysis.Rows[i].Cells["aID"].Value.ToString());
@@ -457,11 +458,6 @@ namespace ClinicApp.PL
                         old_tag = dgv_analysis.Rows[e.RowIndex].Cells["tag"].Value.ToString();
 
 
-                        if (dgv_analysis.Columns[e.ColumnIndex].Name == "isMain")
-                        {
-                            ((DataGridViewCheckBoxCell)dgv_analysis.Rows[e.RowIndex].Cells[e.ColumnIndex]).Value =
-                            !Convert.ToBoolean(((DataGridViewCheckBoxCell)dgv_analysis.Rows[e.RowIndex].Cells[e.ColumnIndex]).Value);
-                        }
                         dgv_analysis.RefreshEdit();
 
                     }

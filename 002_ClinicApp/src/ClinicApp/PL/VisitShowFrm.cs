@@ -60,6 +60,7 @@ namespace ClinicApp.PL
                dgv_visitShow.Columns["aikoImgType"].Visible = false;
                 dgv_visitShow.Columns["otherprops"].Visible = false;
                 
+                FormatDgvColumns();
             }
             catch (Exception ex)
             {
@@ -73,7 +74,6 @@ namespace ClinicApp.PL
             txt_patId.Text = pId.ToString();
             txt_patName.Text = ClinicApp.DBC.Patient.GetPatientNameByID(pId);
             FillDgvData();
-            this.FormatDgvColumns();
         }
 
         private void btn_export_Click(object sender, EventArgs e)
@@ -109,7 +109,10 @@ namespace ClinicApp.PL
         private void dgv_visitShow_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Delete)
+            {
+                currentMouseClickRow = dgv_visitShow.SelectedRows.Count > 0 ? dgv_visitShow.SelectedRows[0].Index : -1;
                 this.deleteToolStripMenuItem.PerformClick();
+            }
             else
                 this.VisitShowFrm_KeyDown(sender, e);
         }

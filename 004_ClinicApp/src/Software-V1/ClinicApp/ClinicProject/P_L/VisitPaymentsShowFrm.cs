@@ -562,7 +562,7 @@ namespace ClinicApp.PL
             txt_sumIn.Text = (sumAmountIn).ToString();
             txt_sumOut.Text = (sumAmountOut).ToString();
             txt_sumDiscount.Text = (sumDiscount).ToString();
-            txt_result.Text = (sumAmountIn - (sumAmountOut - sumDiscount)).ToString();
+            txt_result.Text = (sumAmountIn - sumDiscount - sumAmountOut).ToString();
         }
 
         #endregion
