@@ -81,7 +81,12 @@ namespace System.Data.SqlClient
         public int Execute(string batch, IList<object> parameters, DataTable into)
         {
             int affected = -1, parameter = 0;
-            foreach (List<string> statement in Split(batch))
+            List<List<string>> statements = Split(batch);
+            // a restore from a file that is not a backup fails before its batch (e.g. the database set offline for it) has changed anything
+            foreach (List<string> t in statements)
+                if (Word(t, 0) == "RESTORE" && Word(t, 3) == "FROM" && Word(t, 4) == "DISK" && !IsBackup(Disk(t)))
+                    throw new InvalidOperationException("The media family on device '" + Disk(t) + "' is incorrectly formed. SQL Server cannot process this media family.\nRESTORE DATABASE is terminating abnormally.");
+            foreach (List<string> statement in statements)
             {
                 if (ServerStatement(statement))
                     continue;
@@ -146,6 +151,14 @@ namespace System.Data.SqlClient
                     break;
             }
             return true;
+        }
+
+        /// <summary>A backup this server wrote: a copy of a database file, which starts with SQLite's header.</summary>
+        private static bool IsBackup(string path)
+        {
+            byte[] header = new byte[16];
+            using (FileStream f = File.OpenRead(path))
+                return f.Read(header, 0, 16) == 16 && System.Text.Encoding.ASCII.GetString(header) == "SQLite format 3\0";
         }
 
         /// <summary>The file of "TO/FROM DISK = 'path'" (a relative path is taken in the data folder).</summary>

@@ -183,6 +183,12 @@ namespace ClinicApp.Tests
                     AddPatient(2, "ليلى حسن");
                     main.FillPatients();
                     Assert.Equal(2, main.dgv_patients.Rows.Count);
+                    string notABackup = Path.Combine(db.Folder, "x.bak");
+                    File.WriteAllText(notABackup, "not a backup");
+                    bool restored = true;
+                    Assert.Empty(TestDb.Answering(() => restored = main.Restore(notABackup)));
+                    Assert.False(restored);
+                    Assert.Equal(2, main.dgv_patients.Rows.Count);
                     Assert.True(main.Restore(backup));
                     Assert.Equal(1, main.dgv_patients.Rows.Count);
                 }
