@@ -122,7 +122,7 @@ namespace ClinicApp.Tests
                 List<string> shown = new List<string>();
                 Func<DataGridView, string, string> column = (g, c) => string.Join(",", g.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[c].Value).Where(v => v != null && v.ToString() != ""));
                 foreach (var sub in new Dictionary<string, Func<Form, string>> {
-                    { "btn_btn_openVisitPersFrm", f => column(Get<DataGridView>(f, "dgv_Perscription"), "drugIDName") },
+                    { "btn_btn_openVisitPersFrm", f => { VisitSubFormsTests.DrugsLoaded(f); return column(Get<DataGridView>(f, "dgv_Perscription"), "drugIDName"); } },
                     { "btn_openVisitAnalysisFrm", f => column(Get<DataGridView>(f, "dgv_mainAnalysis"), "m_rVal") + "," + column(Get<DataGridView>(f, "dgv_secAnalysis"), "s_rVal") },
                     { "btn_openVisitReviewFrm", f => column(Get<DataGridView>(f, "dgv_review"), "review") },
                     { "btn_openVisitPaymentfrm", f => Get<TextBox>(f, "txt_discount").Text + "," + Get<TextBox>(f, "txt_total").Text },

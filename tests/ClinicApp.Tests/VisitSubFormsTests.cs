@@ -17,11 +17,19 @@ namespace ClinicApp.Tests
     /// <summary>The visit's sub-forms, each opened by the visit form and handing its records back to it.</summary>
     public class VisitSubFormsTests
     {
-        /// <summary>Adds each drug to the prescription as the user does: a key in the empty drug box loads the drugs, a drug is chosen, "إدخال الدواء".</summary>
-        internal static void AddDrugs(Form prescription, params int[] drugs)
+        /// <summary>Waits until the prescription's drug list, read on a thread of its own when the form is shown, has arrived
+        /// (that thread shares the program's one connection with what the test does next).</summary>
+        internal static ComboBox DrugsLoaded(Form prescription)
         {
             ComboBox drug = Get<ComboBox>(prescription, "cbx_perDrugName");
             for (int i = 0; i < 300 && drug.DisplayMember != "nameEn"; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+            return drug;
+        }
+
+        /// <summary>Adds each drug to the prescription as the user does: a key in the empty drug box loads the drugs, a drug is chosen, "إدخال الدواء".</summary>
+        internal static void AddDrugs(Form prescription, params int[] drugs)
+        {
+            ComboBox drug = DrugsLoaded(prescription);
             typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(drug, new object[] { new KeyEventArgs(Keys.A) });
             foreach (int id in drugs)
             {
@@ -240,7 +248,7 @@ namespace ClinicApp.Tests
                 TextLabelTools tlt = new TextLabelTools();
                 List<string> boxes = new List<string>();
                 Action<string, Action<Form>> sub = (button, onForm) => Assert.Empty(TestDb.Answering(() => Click(visit, button), onForm));
-                sub("btn_btn_openVisitPersFrm", f => { boxes.AddRange(TestDb.Answering(() => Click(f, "btn_perSave"))); Click(f, "btn_close"); });
+                sub("btn_btn_openVisitPersFrm", f => { DrugsLoaded(f); boxes.AddRange(TestDb.Answering(() => Click(f, "btn_perSave"))); Click(f, "btn_close"); });
                 sub("btn_openVisitReviewFrm", f =>
                 {
                     DataGridView rev = Get<DataGridView>(f, "dgv_review");
