@@ -96,11 +96,10 @@ namespace ClinicApp.PL
 
         /// <summary>What a visit form does with VisitAikoFrm's result, for a visit image screen closed saved: its images stored in the visit's folder,
         /// which is recorded on the visit when it has none.</summary>
-        private static void StoreVisitImages(bool saved, int v, DateTime date, List<picInfo> images, List<picInfo> deleted, bool move)
+        private static void StoreVisitImages(bool saved, int v, DateTime date, string path, List<picInfo> images, List<picInfo> deleted, bool move)
         {
             if (!saved)
                 return;
-            string path = Visit.GetVisitAikoImgUrlById(v);
             if (path == "")
             {
                 path = "./Visits/" + v + " " + date.ToString("yy-MM-dd");
@@ -156,12 +155,12 @@ namespace ClinicApp.PL
             Item(patients, "تخطيط الزيارة الأخيرة", "Latest visit's tracings", () => WithLastVisit((id, v, date) =>
             {
                 VisitECG f = new VisitECG { VID = v, Form_mode = "update", Path = Visit.GetVisitAikoImgUrlById(v), patID = id.ToString(), patName = Patient.GetPatientNameByID(id), visDate = date.ToShortDateString() };
-                Open(f, () => StoreVisitImages(f.saved, v, date, f.ImagesPathList, f.DeletedImagesPathList, f.MoveImage));
+                Open(f, () => StoreVisitImages(f.saved, v, date, f.Path, f.ImagesPathList, f.DeletedImagesPathList, f.MoveImage));
             }));
             Item(patients, "صور الزيارة الأخيرة", "Latest visit's images", () => WithLastVisit((id, v, date) =>
             {
                 VisitImagesFrm f = new VisitImagesFrm { VID = v, Form_mode = "update", Path = Visit.GetVisitAikoImgUrlById(v) };
-                Open(f, () => StoreVisitImages(f.saved, v, date, f.VisitImagesPathList, f.VisitDeletedImagesPathList, f.MoveVisitImage));
+                Open(f, () => StoreVisitImages(f.saved, v, date, f.Path, f.VisitImagesPathList, f.VisitDeletedImagesPathList, f.MoveVisitImage));
             }));
             Item(patients, "حذف المريض", "Delete patient", DeleteSelectedPatient);
 
