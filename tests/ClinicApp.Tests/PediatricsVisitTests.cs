@@ -83,7 +83,7 @@ namespace ClinicApp.Tests
         }
 
         /// <summary>The main window with the first patient selected; clicks its "Patients" menu item of that text.</summary>
-        private static List<string> FromMainWindow(string item, Action<Form> onForm)
+        internal static List<string> FromMainWindow(string item, Action<Form> onForm)
         {
             MainFrm main = new MainFrm();
             main.Show();
@@ -94,7 +94,7 @@ namespace ClinicApp.Tests
             return boxes;
         }
 
-        private static readonly string[] VisitImageItems = { "تخطيط الزيارة الأخيرة", "صور الزيارة الأخيرة" }; // VisitECG, VisitImagesFrm
+        internal static readonly string[] VisitImageItems = { "تخطيط الزيارة الأخيرة", "صور الزيارة الأخيرة" }; // VisitECG, VisitImagesFrm
 
         private void Save(Form f)
         {

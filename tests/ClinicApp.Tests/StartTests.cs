@@ -139,32 +139,28 @@ namespace ClinicApp.Tests
             {
                 AddPatient(1, "سالم أحمد");
                 Assert.True(TransDB.Instance.ExecuteTrans("INSERT INTO Visit (vID, pID, vDate) VALUES (1, 1, '2026-02-01 10:00:00')"));
-                string[] items = { "تخطيط الزيارة الأخيرة", "صور الزيارة الأخيرة" }; // VisitECG, VisitImagesFrm
-                using (MainFrm main = ShownMainWindow())
-                {
-                    ToolStripItemCollection patients = ((ToolStripMenuItem)main.menu.Items[1]).DropDownItems;
-                    for (int screen = 0; screen < 2; screen++)
-                        Assert.Empty(TestDb.Answering(patients.Cast<ToolStripItem>().Single(i => i.Text == items[screen]).PerformClick, w =>
+                string[] items = PediatricsVisitTests.VisitImageItems; // VisitECG, VisitImagesFrm
+                for (int screen = 0; screen < 2; screen++)
+                    Assert.Empty(PediatricsVisitTests.FromMainWindow(items[screen], w =>
+                    {
+                        for (int n = 0; n < 2; n++)
                         {
-                            for (int n = 0; n < 2; n++)
-                            {
-                                string file = Path.Combine(db.Folder, "scan" + screen + n + ".png");
-                                using (Bitmap b = new Bitmap(8, 8))
-                                    b.Save(file, System.Drawing.Imaging.ImageFormat.Png);
-                                w.GetType().GetMethod("setImageToPictureBoxFlowlayout").Invoke(w, new object[] { file, n }); // what "add images" does with a chosen file
-                            }
-                            Ui.Get<Button>(w, "btn_save").PerformClick();
-                            Ui.Get<Button>(w, "btn_close").PerformClick();
-                        }));
-                    int[] shown = new int[2];
-                    for (int screen = 0; screen < 2; screen++)
-                        Assert.Empty(TestDb.Answering(patients.Cast<ToolStripItem>().Single(i => i.Text == items[screen]).PerformClick, w =>
-                        {
-                            shown[screen] = Ui.Get<FlowLayoutPanel>(w, "flowLayoutPanel1").Controls.Count;
-                            w.Close();
-                        }));
-                    Assert.Equal(new[] { 4, 4 }, shown);
-                }
+                            string file = Path.Combine(db.Folder, "scan" + screen + n + ".png");
+                            using (Bitmap b = new Bitmap(8, 8))
+                                b.Save(file, System.Drawing.Imaging.ImageFormat.Png);
+                            w.GetType().GetMethod("setImageToPictureBoxFlowlayout").Invoke(w, new object[] { file, n }); // what "add images" does with a chosen file
+                        }
+                        Ui.Get<Button>(w, "btn_save").PerformClick();
+                        Ui.Get<Button>(w, "btn_close").PerformClick();
+                    }));
+                int[] shown = new int[2];
+                for (int screen = 0; screen < 2; screen++)
+                    Assert.Empty(PediatricsVisitTests.FromMainWindow(items[screen], w =>
+                    {
+                        shown[screen] = Ui.Get<FlowLayoutPanel>(w, "flowLayoutPanel1").Controls.Count;
+                        w.Close();
+                    }));
+                Assert.Equal(new[] { 4, 4 }, shown);
                 Assert.Equal("./Visits/1 26-02-01", ClinicApp.DBC.Visit.GetVisitAikoImgUrlById(1));
                 Assert.Equal(new[] { "scan00.png", "scan01.png", "scan10.png", "scan11.png" }, Directory.GetFiles("./Visits/1 26-02-01").Select(Path.GetFileName).OrderBy(n => n));
             }
