@@ -95,11 +95,13 @@ namespace ClinicApp.PL
         }
 
         /// <summary>What a visit form does with VisitAikoFrm's result, for a visit image screen closed saved: its images stored in the visit's folder,
-        /// which is recorded on the visit when it has none.</summary>
-        private static void StoreVisitImages(bool saved, int v, DateTime date, string path, List<picInfo> images, List<picInfo> deleted, bool move)
+        /// which is recorded on the visit when it has none, and the screen's description, when it takes one, stored as the visit's.</summary>
+        private static void StoreVisitImages(bool saved, int v, DateTime date, string path, List<picInfo> images, List<picInfo> deleted, bool move, string aiko = null)
         {
             if (!saved)
                 return;
+            if (aiko != null)
+                TransDB.Instance.ExecuteTrans("UPDATE Visit SET aiko = N'" + aiko.Replace("'", "''") + "' WHERE vID = " + v);
             if (path == "")
             {
                 path = "./Visits/" + v + " " + date.ToString("yy-MM-dd");
@@ -154,8 +156,10 @@ namespace ClinicApp.PL
             Item(patients, "حسابات المريض", "Patient's payments", () => WithPatient(id => Open(new VisitPaymentsShowFrm { PID = id })));
             Item(patients, "تخطيط الزيارة الأخيرة", "Latest visit's tracings", () => WithLastVisit((id, v, date) =>
             {
-                VisitECG f = new VisitECG { VID = v, Form_mode = "update", Path = Visit.GetVisitAikoImgUrlById(v), patID = id.ToString(), patName = Patient.GetPatientNameByID(id), visDate = date.ToShortDateString() };
-                Open(f, () => StoreVisitImages(f.saved, v, date, f.Path, f.ImagesPathList, f.DeletedImagesPathList, f.MoveImage));
+                Visit vis = new Visit();
+                Visit.GetVisitById(v, ref vis);
+                VisitECG f = new VisitECG { VID = v, Form_mode = "update", Path = Visit.GetVisitAikoImgUrlById(v), patID = id.ToString(), patName = Patient.GetPatientNameByID(id), visDate = date.ToShortDateString(), Aiko = vis.Aiko };
+                Open(f, () => StoreVisitImages(f.saved, v, date, f.Path, f.ImagesPathList, f.DeletedImagesPathList, f.MoveImage, f.Aiko));
             }));
             Item(patients, "صور الزيارة الأخيرة", "Latest visit's images", () => WithLastVisit((id, v, date) =>
             {

@@ -150,17 +150,24 @@ namespace ClinicApp.Tests
                                 b.Save(file, System.Drawing.Imaging.ImageFormat.Png);
                             w.GetType().GetMethod("setImageToPictureBoxFlowlayout").Invoke(w, new object[] { file, n }); // what "add images" does with a chosen file
                         }
+                        if (screen == 0)
+                            Ui.Get<TextBox>(w, "txt_visAiko").Text = "median nerve";
                         Ui.Get<Button>(w, "btn_save").PerformClick();
                         Ui.Get<Button>(w, "btn_close").PerformClick();
                     }));
                 int[] shown = new int[2];
+                string described = null;
                 for (int screen = 0; screen < 2; screen++)
                     Assert.Empty(PediatricsVisitTests.FromMainWindow(items[screen], w =>
                     {
                         shown[screen] = Ui.Get<FlowLayoutPanel>(w, "flowLayoutPanel1").Controls.Count;
+                        if (screen == 0)
+                            described = Ui.Get<TextBox>(w, "txt_visAiko").Text;
                         w.Close();
                     }));
                 Assert.Equal(new[] { 4, 4 }, shown);
+                Assert.Equal("median nerve", described);
+                Assert.Equal("median nerve", Ui.Scalar("SELECT aiko FROM Visit WHERE vID = 1"));
                 Assert.Equal("./Visits/1 26-02-01", ClinicApp.DBC.Visit.GetVisitAikoImgUrlById(1));
                 Assert.Equal(new[] { "scan00.png", "scan01.png", "scan10.png", "scan11.png" }, Directory.GetFiles("./Visits/1 26-02-01").Select(Path.GetFileName).OrderBy(n => n));
             }
