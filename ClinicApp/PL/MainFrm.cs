@@ -158,7 +158,7 @@ namespace ClinicApp.PL
             {
                 Visit vis = new Visit();
                 Visit.GetVisitById(v, ref vis);
-                VisitECG f = new VisitECG { VID = v, Form_mode = "update", Path = Visit.GetVisitAikoImgUrlById(v), patID = id.ToString(), patName = Patient.GetPatientNameByID(id), visDate = date.ToShortDateString(), Aiko = vis.Aiko };
+                VisitECG f = new VisitECG { VID = v, Form_mode = "update", Path = vis.AikoImgUrl, patID = id.ToString(), patName = Patient.GetPatientNameByID(id), visDate = date.ToShortDateString(), Aiko = vis.Aiko };
                 Open(f, () => StoreVisitImages(f.saved, v, date, f.Path, f.ImagesPathList, f.DeletedImagesPathList, f.MoveImage, f.Aiko));
             }));
             Item(patients, "صور الزيارة الأخيرة", "Latest visit's images", () => WithLastVisit((id, v, date) =>
