@@ -116,7 +116,7 @@ namespace AdminTools
         MyTools.OkMessage("عليك اختيار اسم لقاعدة البيانات", "حقل فارغ");
         return false;
       }
-      else if (coBoxSqlServers.Text == string.Empty)
+      else if (coBoxServerName.Text == "MS SQL SERVER" && coBoxSqlServers.Text == string.Empty)
       {
         MyTools.OkMessage("عليك اختيار اسم للخادم", "حقل فارغ");
         return false;
@@ -305,7 +305,7 @@ namespace AdminTools
         // اذا كانت قاعدة البيانات موجودة
         // اذا نجح الاختبار نقوم بحفظ النص في ملف الاعدادات
         // حفظ ملف نص الاتصال على القرص الصلب
-        if (DAL.DbCreation.Is_DB_Exist(DAL.System_Varibles._DATABASE))
+        if (coBoxServerName.Text != "MS SQL SERVER" || DAL.DbCreation.Is_DB_Exist(DAL.System_Varibles._DATABASE))
         {
           if (DAL.DbCreation.TestConnection())
           {
