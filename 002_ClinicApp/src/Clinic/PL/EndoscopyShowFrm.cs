@@ -65,6 +65,7 @@ namespace ClinicApp.PL
         }
         bool CheckIfVisitHasVideo(string path)
         {
+            if (!Directory.Exists(path)) return false;
             filesPath = Directory.GetFiles(path, "*.*", SearchOption.AllDirectories).Where(s => videoPattern.Contains(Path.GetExtension(s))).ToArray();
             if(filesPath.Length > 0) return true;
             return false;
