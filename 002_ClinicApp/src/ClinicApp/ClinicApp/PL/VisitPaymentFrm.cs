@@ -350,6 +350,7 @@ namespace ClinicApp.PL
                     cbx_visitSlice.SelectedValue = visitPay.SID;
                     txt_visitPamentAmount.Text = visitPay.Amount.ToString();
                     txt_discount.Text = visitPay.Discount.ToString();
+                    txt_info.Text = visitPay.Info;
                 }
                 else
                 {
@@ -393,14 +394,16 @@ namespace ClinicApp.PL
             }
             if (!string.IsNullOrEmpty(txt_discount.Text))
             {
-                discount = float.Parse(txt_discount.Text);
+                float.TryParse(txt_discount.Text, out discount);
             }
             foreach (DataGridViewRow row in dgv_PaymentDetails.Rows)
             {
                 if (row.Cells["DetailID"] != null && row.Cells["DetailID"].Value != null && !string.IsNullOrEmpty(row.Cells["DetailID"].Value.ToString())                    
                     && row.Cells["Amount"] != null && row.Cells["Amount"].Value != null && !string.IsNullOrEmpty(row.Cells["Amount"].Value.ToString()))
                 {
-                    sum += float.Parse(row.Cells["Amount"].Value.ToString());
+                    float cellAmount;
+                    float.TryParse(row.Cells["Amount"].Value.ToString(), out cellAmount);
+                    sum += cellAmount;
                 }
             }
             txt_total.Text = (amount - discount + sum).ToString();
