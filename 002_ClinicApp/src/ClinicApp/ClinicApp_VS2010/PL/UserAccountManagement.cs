@@ -247,7 +247,7 @@ namespace ClinicApp.PL
 
                     if (userAcc.Is_valid)
                     {
-                        if (!UserAccount.CheckUserNameExist(userAcc.UserName))
+                        if (!UserAccount.CheckUserNameExist(userAcc.UserName) || userAcc.UserName == UserAccount.GetUserAccountById(this.userAccountId_NewUpdate).UserName)
                         {
                             if (this.txt_confirmPass.Text == userAcc.PassWord)
                             {
@@ -330,6 +330,7 @@ namespace ClinicApp.PL
         {
             if (e.KeyCode == Keys.Delete)
             {
+                currentMouseClickRow = dgv_userAccount.CurrentCell != null ? dgv_userAccount.CurrentCell.RowIndex : -1;
                 this.deleteToolStripMenuItem.PerformClick();
             }
             else
