@@ -426,7 +426,7 @@ namespace ClinicApp.DBC
                                 + " factory = '" + SqlText(_drug.factory) + "', "
                                 + " usage = '" + SqlText(_drug.usage) + "', "
                                 + " composition = '" + SqlText(_drug.composition) + "' "
-                    + " WHERE dID = " + _drug.dID;
+                    + " WHERE dID = " + _id;
 
                 return TransDB.Instance.ExecuteTrans(sql);
 
