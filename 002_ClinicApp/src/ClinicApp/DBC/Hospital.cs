@@ -313,7 +313,7 @@ namespace ClinicApp.DBC
                     + " region = '" + SqlText(_hos.region) + "', "
                     + " address = '" + SqlText(_hos.address) + "', "
                     + " info = '" + SqlText(_hos.info) + "' "
-                    + " WHERE hID = " + _hos.hID;
+                    + " WHERE hID = " + _id;
 
                 return TransDB.Instance.ExecuteTrans(sql);
 
