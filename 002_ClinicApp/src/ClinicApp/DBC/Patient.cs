@@ -729,7 +729,7 @@ namespace ClinicApp.DBC
                        +" FROM Patient P "
                         +" LEFT JOIN FixedObjects F"
                         + " ON "
-                        + " P.family=F.objValue "
+                        + " P.family=F.objValue AND F.objType='family' "
                         +" LEFT JOIN City F2"
                         +" ON"
                         +" P.state=F2.cID"
@@ -745,7 +745,7 @@ namespace ClinicApp.DBC
                        +" FROM Patient P "
                         +" LEFT JOIN FixedObjects F"
                         + " ON "
-                        + " P.family=F.objValue "
+                        + " P.family=F.objValue AND F.objType='family' "
                         +" LEFT JOIN City F2"
                         +" ON"
                         +" P.state=F2.cID"
@@ -755,7 +755,7 @@ namespace ClinicApp.DBC
                 }
 
 
-                mySql += " where F.objType='family'  ORDER BY vFirst DESC ";
+                mySql += " ORDER BY vFirst DESC ";
                 dt = TransDB.Instance.SelectDataTable(mySql);
             }
             catch (Exception ex)
