@@ -126,9 +126,9 @@ namespace ClinicApp.PL
                 pat.OldDis = "";
                 pat.Tag = null;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                MyTools.ShowError(ex);
+                throw;
             }
         }
 
