@@ -235,7 +235,10 @@ namespace ClinicApp.PL
         private void dgv_town_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Delete)
+            {
+                currentMouseClickRow = dgv_town.CurrentCell != null ? dgv_town.CurrentCell.RowIndex : -1;
                 deleteToolStripMenuItem.PerformClick();
+            }
             else
                 TownManagementFrm_KeyDown(sender, e);
         }
@@ -269,7 +272,7 @@ namespace ClinicApp.PL
         {
             try
             {
-                if (dgv_town.Rows.Count > 0 && currentMouseClickRow>=0)
+                if (dgv_town.Rows.Count > 0 && currentMouseClickRow>=0 && currentMouseClickRow < dgv_town.Rows.Count)
                 {
                     int _id = Convert.ToInt32(dgv_town.Rows[currentMouseClickRow].Cells["tID"].Value);
 
