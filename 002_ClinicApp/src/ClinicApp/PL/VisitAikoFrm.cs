@@ -241,8 +241,6 @@ namespace ClinicApp.PL
                 {
                     imagesPathList = new List<picInfo>();
                 }
-                imagesPathList.Add(ph);
-
                 pic = new System.Windows.Forms.PictureBox();
                 pic.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
                 pic.Width = 120;
@@ -252,6 +250,7 @@ namespace ClinicApp.PL
                 pic.MouseClick += new System.Windows.Forms.MouseEventHandler(this.pictureBox1_MouseClick);
                 pic.BackgroundImage = GetCopyImage(file);
                 flowLayoutPanel1.Controls.Add(pic);
+                imagesPathList.Add(ph);
             }
             catch (Exception ex)
             {
@@ -360,7 +359,7 @@ namespace ClinicApp.PL
             {
                 if (imagesPathList != null && imagesPathList.Count > 0)
                 {
-                    i = imagesPathList.Count;
+                    i = imagesPathList.Max(x => x.tag) + 1;
                 }
                 for (int j = 0; j < ofd_openImagePath.FileNames.Length; j++)
                 {
@@ -400,7 +399,7 @@ namespace ClinicApp.PL
             ImageShowFrm child = new ImageShowFrm();
             child.picb_image.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             child.picb_image.BackgroundImage = p.BackgroundImage;
-            child.currentImgIndex = Convert.ToInt32(p.Tag);
+            child.currentImgIndex = flowLayoutPanel1.Controls.IndexOf(p);
             if (imagesPathList != null)
             {
                 for (int i = 0; i < imagesPathList.Count; i++)
