@@ -296,6 +296,7 @@ namespace ClinicApp.PL
         {
             if (e.KeyCode == Keys.Delete)
             {
+                currentMouseClickRow = dgv_slice.CurrentRow != null ? dgv_slice.CurrentRow.Index : -1;
                 deleteToolStripMenuItem.PerformClick();
             }
             else
