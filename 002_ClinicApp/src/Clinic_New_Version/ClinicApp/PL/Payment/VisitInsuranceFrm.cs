@@ -89,7 +89,7 @@ namespace ClinicApp.PL
                 {
                     incID = InsuranceDetails.GetNewInsuranceDetailsID();
                 }
-                else
+                else if (_inDe != null)
                 {
                     incID = _inDe.IncID;
                     cbx_insurCoName.SelectedValue = _inDe.CID;
