@@ -168,7 +168,7 @@ namespace ClinicApp.PL
                 vis.Treatment = txt_visTreatment.Text;
                 vis.Notes = txt_visNotes.Text;
                 vis.AikoImgType = aikoImgType;
-                vis.AikoImgUrl = "./Visits/" + txt_visId.Text + " " + dtp_visDate.Value.ToString("yy-MM-dd");
+                vis.AikoImgUrl = form_mode == "update" && !string.IsNullOrEmpty(aikoImgPath) ? aikoImgPath : "./Visits/" + txt_visId.Text + " " + dtp_visDate.Value.ToString("yy-MM-dd");
                 if (vis.Is_valid)
                 {
                     vis.Lab = visitLab;
