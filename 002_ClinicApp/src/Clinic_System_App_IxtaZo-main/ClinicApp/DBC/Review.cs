@@ -22,6 +22,7 @@ namespace ClinicApp.DBC
         }
         public Review(int revid, DateTime revdate, string revi, int visid)
         {
+            is_valid = true;
             this.revID = revid;
             this.revDate = revdate;
             this.review = revi;
