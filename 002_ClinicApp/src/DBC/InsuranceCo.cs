@@ -232,7 +232,7 @@ namespace ClinicApp.DBC
             try
             {
 
-                string strQuery = "INSERT INTO InsuranceCo VALUES (" + _inCo.iID + ",'" + (_inCo.name ?? string.Empty).Replace("'", "''") + "'," + _inCo.percentAmount + ")";
+                string strQuery = "INSERT INTO InsuranceCo VALUES (" + _inCo.iID + ",'" + (_inCo.name ?? string.Empty).Replace("'", "''") + "'," + _inCo.percentAmount.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
                 return TransDB.Instance.ExecuteTrans(strQuery);
 
             }
@@ -252,8 +252,8 @@ namespace ClinicApp.DBC
 
                 string strQuery = "UPDATE InsuranceCo SET "
                                 + " Name = '" + (_inCo.name ?? string.Empty).Replace("'", "''") + "' "
-                                + " , PercentAmount = " + _inCo.percentAmount + " "
-                                + " WHERE IID = " + _inCo.iID;
+                                + " , PercentAmount = " + _inCo.percentAmount.ToString(System.Globalization.CultureInfo.InvariantCulture) + " "
+                                + " WHERE IID = " + _id;
                 return TransDB.Instance.ExecuteTrans(strQuery);
             }
             catch (Exception ex)
