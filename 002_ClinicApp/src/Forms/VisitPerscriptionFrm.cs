@@ -503,6 +503,7 @@ namespace ClinicApp.PL
                                     if (cbx_perDrugName.SelectedValue != null)
                                     {
                                         persID_NewUpdate = -1;
+                                        DrugId_forUpadte = -1;
                                         ResetAllFormFields();
                                         drugId = Convert.ToInt32(cbx_perDrugName.SelectedValue);
                                         DBC.Drug drug = DBC.Drug.GetDrugById(drugId);
@@ -514,9 +515,10 @@ namespace ClinicApp.PL
                         };
                         cbx_perDrugName.Leave += delegate (object ssss, EventArgs argss)
                         {
-                            if (cbx_perDrugName.SelectedValue != null)
+                            if (cbx_perDrugName.SelectedValue != null && Convert.ToInt32(cbx_perDrugName.SelectedValue) != DrugId_forUpadte)
                             {
                                 persID_NewUpdate = -1;
+                                DrugId_forUpadte = -1;
                                 ResetAllFormFields();
                                 drugId = Convert.ToInt32(cbx_perDrugName.SelectedValue);
                                 DBC.Drug drug = DBC.Drug.GetDrugById(drugId);
