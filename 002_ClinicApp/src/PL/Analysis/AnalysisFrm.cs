@@ -143,7 +143,7 @@ namespace ClinicApp.PL
             {
                 if ((dgv_analysis.Rows[i].Cells["tag"].Value.ToString() == "new") || (dgv_analysis.Rows[i].Cells["tag"].Value.ToString() == ""))
                 {
-                    dgv_analysis.Rows[i].Cells["aID"].Value = DBC.Analysis.GetNewAnalysisID()+ numRecordeAddedOnce;
+                    dgv_analysis.Rows[i].Cells["aID"].Value = DBC.Analysis.GetNewAnalysisID()+ CountNewRowsBefore(i);
                 }
 
                 ana.ID = Convert.ToInt32(dgv_analysis.Rows[i].Cells["aID"].Value.ToString()); 
@@ -218,6 +218,17 @@ namespace ClinicApp.PL
             {
                 MyTools.ShowError(ex);
             }
+        }
+
+        private int CountNewRowsBefore(int rowIndex)
+        {
+            int count = 0;
+            for (int j = 0; j < rowIndex; j++)
+            {
+                string tag = Convert.ToString(dgv_analysis.Rows[j].Cells["tag"].Value);
+                if (tag == "new" || tag == "") count++;
+            }
+            return count;
         }
 
         //when add or delete try refresh dgv IDS
@@ -364,6 +375,7 @@ namespace ClinicApp.PL
                 if (DBC.Analysis.CheckAnalysisExitsInDBTables(id) == false)
                 {
                     this.deletedIDs.Add(id);
+                    dgv_analysis.Rows.RemoveAt(this.currentMouseClickRow);
                 }
                 else
                 {
@@ -375,6 +387,7 @@ namespace ClinicApp.PL
                 if ((dgv_analysis.Rows[this.currentMouseClickRow].Cells["tag"].Value.ToString() == "new")||(dgv_analysis.Rows[currentMouseClickRow].Cells["tag"].Value.ToString()==""))
                 {
                     if(numRecordeAddedOnce>0) numRecordeAddedOnce--;
+                    dgv_analysis.Rows.RemoveAt(this.currentMouseClickRow);
                 }
             }
         }
@@ -514,6 +527,7 @@ namespace ClinicApp.PL
         {
             if (e.KeyCode == Keys.Delete)
             {
+                if (dgv_analysis.CurrentRow != null) this.currentMouseClickRow = dgv_analysis.CurrentRow.Index;
                 deleteToolStripMenuItem.PerformClick();
             }
             else
