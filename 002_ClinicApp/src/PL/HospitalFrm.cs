@@ -227,6 +227,10 @@ namespace ClinicApp.PL
         {
             if (e.KeyCode == Keys.Delete)
             {
+                if (dgv_hospital.CurrentRow != null)
+                {
+                    currentMouseClickRow = dgv_hospital.CurrentRow.Index;
+                }
                 deleteToolStripMenuItem.PerformClick();
             }
             else
