@@ -207,7 +207,7 @@ namespace ClinicApp.PL
                                 if (dr.Cells["revDate"] != null && dr.Cells["review"] != null && dr.Cells["revDate"].Value != null && dr.Cells["review"].Value != null && !string.IsNullOrEmpty(dr.Cells["revDate"].Value.ToString()) && !string.IsNullOrEmpty(dr.Cells["review"].Value.ToString()))
                                 {
 
-                                    DateTime date = DateTime.Parse(dr.Cells["revDate"].Value.ToString(), CultureInfo.InvariantCulture, DateTimeStyles.AssumeUniversal);
+                                    DateTime date = Convert.ToDateTime(dr.Cells["revDate"].Value.ToString());
                                     if (date.CompareTo(visitDate) == 1)
                                     {
                                         revList.Add(new Review(revID, Convert.ToDateTime(dr.Cells["revDate"].Value),
@@ -341,6 +341,7 @@ namespace ClinicApp.PL
         {
             if (e.KeyCode == Keys.Delete)
             {
+                currentMouseClickRow = dgv_review.CurrentRow != null ? dgv_review.CurrentRow.Index : -1;
                 delete_cmc_Review_toolStripMenuItem3.PerformClick();
             }
             else
@@ -381,7 +382,7 @@ namespace ClinicApp.PL
         {
             try
             {
-                if (dgv_review.Columns[e.ColumnIndex].Name == "revDate")
+                if (e.RowIndex >= 0 && dgv_review.Columns[e.ColumnIndex].Name == "revDate")
                 {
                     dtpCurrentRow = e.RowIndex;
                     dtp.Visible = true;
