@@ -295,7 +295,7 @@ namespace ClinicApp.PL
             InstanceItemObject();
             if (externalForm)
             {
-                if (LabList != null)
+                if (LabList != null && saved)
                 {
                     if (ResultLab.AddResultLab_withDelete(labList, vID))
                     {
@@ -563,7 +563,11 @@ namespace ClinicApp.PL
         private void dgv_secAnalysis_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Delete)
+            {
+                if (dgv_secAnalysis.CurrentRow != null)
+                    currentMouseClickRow = dgv_secAnalysis.CurrentRow.Index;
                 deleteToolStripMenuItem.PerformClick();
+            }
             else
                 VisitAnalysisFrm_KeyDown(sender, e);
         }
