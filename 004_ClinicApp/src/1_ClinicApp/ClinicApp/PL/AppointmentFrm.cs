@@ -287,7 +287,7 @@ namespace ClinicApp.PL
             Appointment app = Appointment.GetAppointmentById(aID);
             cbx_patName.Tag = app.PID;
             cbx_patName.Text = app.PName;
-            mc_appDate.SelectionRange.Start = app.ADate;
+            mc_appDate.SetDate(app.ADate);
             dtp_appTime.Value = app.ATime;
 
             if (app.APeriod == 0)
