@@ -197,6 +197,7 @@ namespace ClinicApp.PL
             try
             {
 
+                Image img = GetCopyImage(file);
                 picInfo p = new picInfo();
                 p.file = file;
                 p.tag = tag;
@@ -212,7 +213,7 @@ namespace ClinicApp.PL
                 pic.Tag = tag;
                 pic.MouseDoubleClick += pictureBox1_MouseDoubleClick;
                 pic.MouseClick += pictureBox1_MouseClick;
-                pic.BackgroundImage = GetCopyImage(file);
+                pic.BackgroundImage = img;
                 flowLayoutPanel1.Controls.Add(pic);
             }
             catch (Exception ex)
@@ -282,7 +283,7 @@ namespace ClinicApp.PL
                 {
                     if(visitImagesPathList.Count > 0)
                     {
-                        tag = visitImagesPathList.Count;
+                        tag = visitImagesPathList.Max(x => x.tag) + 1;
                     }
                 }
                 for (int a = 0; a < ofd_openImagePath.FileNames.Length; a++)
@@ -343,7 +344,7 @@ namespace ClinicApp.PL
             ImageShowFrm frm = new ImageShowFrm();
             frm.picb_image.BackgroundImageLayout = ImageLayout.Zoom;
             frm.picb_image.BackgroundImage = p.BackgroundImage;
-            frm.currentImgIndex = Convert.ToInt32(p.Tag);
+            frm.currentImgIndex = flowLayoutPanel1.Controls.IndexOf(p);
 
             if (visitImagesPathList != null)
             {
