@@ -207,9 +207,9 @@ namespace ClinicApp.PL
                         pat.ExtraPropsXML = stored.ExtraPropsXML;
                 }
             }
-            catch (Exception x)
+            catch (Exception)
             {
-                 BL.MyTools.ShowError(x);
+                 throw;
                 
             }
         }
