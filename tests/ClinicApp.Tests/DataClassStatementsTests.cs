@@ -16,7 +16,7 @@ namespace ClinicApp.Tests
             + " preStatus nvarchar(max), preSurgery nvarchar(max), sensitive nvarchar(max), familyDis nvarchar(max), oldDis nvarchar(max), otherprops nvarchar(max), tag nvarchar(50), serialNum nvarchar(50))\n";
 
         [Fact]
-        public void PatientListTakesTheLatestRowsOfAKnownFamily()
+        public void PatientListTakesTheLatestRowsWithTheirFamilyWhereKnown()
         {
             string script = Head + PatientTable
                 + "CREATE TABLE FixedObjects (objID int PRIMARY KEY, objType nvarchar(50), objName nvarchar(100), objNameEn nvarchar(100), objValue int, tag nvarchar(50))\n"
@@ -29,8 +29,9 @@ namespace ClinicApp.Tests
             {
                 DataTable list = null;
                 Assert.Empty(TestDb.Answering(() => list = Patient.GetAllPatientsAsDataTable(2)));
-                Assert.Equal(new[] { 2, 3 }, list.Rows.Cast<DataRow>().Select(r => r.Field<int>("pID")));
-                Assert.Equal(new object[] { "متزوج", "Damascus", DBNull.Value, false }, new[] { "family", "state", "city", "preSmoke" }.Select(c => list.Rows[1][c]));
+                Assert.Equal(new[] { 4, 2 }, list.Rows.Cast<DataRow>().Select(r => r.Field<int>("pID")));
+                Assert.Equal(DBNull.Value, list.Rows[0]["family"]);
+                Assert.Equal(new object[] { "متزوج", "Damascus", "Mezzeh", false }, new[] { "family", "state", "city", "preSmoke" }.Select(c => list.Rows[1][c]));
             }
         }
 

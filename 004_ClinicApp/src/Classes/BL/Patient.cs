@@ -727,7 +727,7 @@ namespace ClinicApp.DBC
                 {
                     strCols = @" SELECT TOP " + topRecords + @"  pID,fullName,dRegister,vFirst,sex,age,F.objName as 'family', F2.cName as 'state',F3.tName as 'city',  address,phone,mobile,email,info,blood, preSmoke,isSomke,preStatus,preSurgery,sensitive,familyDis,oldDis, P.tag , P.serialNum " +
                                 @" FROM Patient P " +
-                               @" LEFT JOIN FixedObjects F ON  P.family=F.objValue " +
+                               @" LEFT JOIN FixedObjects F ON  P.family=F.objValue AND F.objType='family' " +
                                " LEFT JOIN City F2 ON P.state=F2.cID " +
                                " LEFT JOIN Town F3 ON P.city=F3.tID ";
                 }
@@ -735,12 +735,11 @@ namespace ClinicApp.DBC
                 {
                     strCols = @" SELECT TOP " + topRecords + @"  pID,fullName,dRegister,vFirst,sex,age,F.objNameEn as 'family', F2.cName as 'state',F3.tName as 'city',  address,phone,mobile,email,info,blood, preSmoke,isSomke,preStatus,preSurgery,sensitive,familyDis,oldDis, P.tag , P.serialNum " +
                                  @" FROM Patient P " +
-                                @" LEFT JOIN FixedObjects F ON  P.family=F.objValue " +
+                                @" LEFT JOIN FixedObjects F ON  P.family=F.objValue AND F.objType='family' " +
                                 " LEFT JOIN City F2 ON P.state=F2.cID " +
                                 " LEFT JOIN Town F3 ON P.city=F3.tID ";
                 }
-                strCols += @" where F.objType='family' " +
-                          " ORDER BY vFirst DESC ";
+                strCols += " ORDER BY vFirst DESC ";
 
                 allPatient = DAL.TransDB.Instance.SelectDataTable(strCols);
 
@@ -821,14 +820,14 @@ namespace ClinicApp.DBC
                 if (cult == "ar")
                 {
                     strSql = " SELECT   pID,fullName,dRegister,vFirst,sex,age,F.objName as 'family', F2.cName as 'state',F3.tName as 'city',  address,phone,mobile,email,info,blood, preSmoke,isSomke,preStatus,preSurgery,sensitive,familyDis,oldDis, P.tag , P.serialNum  FROM Patient P " +
-                              @" LEFT JOIN FixedObjects F ON  P.family=F.objValue " +
+                              @" LEFT JOIN FixedObjects F ON  P.family=F.objValue AND F.objType='family' " +
                                " LEFT JOIN City F2 ON P.state=F2.cID " +
                                " LEFT JOIN Town F3 ON P.city=F3.tID ";
                 }
                 else
                 {
                     strSql = " SELECT   pID,fullName,dRegister,vFirst,sex,age,F.objNameEn as 'family', F2.cName as 'state',F3.tName as 'city',  address,phone,mobile,email,info,blood, preSmoke,isSomke,preStatus,preSurgery,sensitive,familyDis,oldDis, P.tag , P.serialNum  FROM Patient P " +
-                               @" LEFT JOIN FixedObjects F ON  P.family=F.objValue " +
+                               @" LEFT JOIN FixedObjects F ON  P.family=F.objValue AND F.objType='family' " +
                                 " LEFT JOIN City F2 ON P.state=F2.cID " +
                                 " LEFT JOIN Town F3 ON P.city=F3.tID ";
                               
@@ -866,7 +865,7 @@ namespace ClinicApp.DBC
                     strSql += " AND pID ='" + EscapeSql(id) + "' ";
                 }
 
-                strSql += " ) AND F.objType='family' ";
+                strSql += " ) ";
                 strSql += " ORDER BY vFirst DESC";
 
                 allPatients = DAL.TransDB.Instance.SelectDataTable(strSql);
