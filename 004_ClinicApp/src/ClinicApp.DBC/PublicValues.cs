@@ -429,67 +429,67 @@ namespace ClinicApp.DBC
                 {
                     case "Catheter":
                         strQuery = "INSERT INTO InferCatheter VALUES ("
-                                    + _val.vID + ",'" + _val.vName + "')";
+                                    + _val.vID + ",N'" + _val.vName + "')";
                         break;
                     case "Cervix":
                         strQuery = "INSERT INTO InferCervix VALUES ("
-                                    + _val.vID + ",'" + _val.vName + "')";
+                                    + _val.vID + ",N'" + _val.vName + "')";
                         break;
                     case "GnRha":
                         strQuery = "INSERT INTO InferGnRha VALUES ("
-                                    + _val.vID + ",'" + _val.vName + "')";
+                                    + _val.vID + ",N'" + _val.vName + "')";
                         break;
                     case "Medium":
                         strQuery = "INSERT INTO InferMedium VALUES ("
-                                     + _val.vID + ",'" + _val.vName + "')";
+                                     + _val.vID + ",N'" + _val.vName + "')";
                         break;
                     case "Method":
                         strQuery = "INSERT INTO InferMethod VALUES ("
-                                    + _val.vID + ",'" + _val.vName + "')";
+                                    + _val.vID + ",N'" + _val.vName + "')";
                         break;
                     case "Protocol":
                         strQuery = "INSERT INTO InferProtocol VALUES ("
-                                  + _val.vID + ",'" + _val.vName + "')";
+                                  + _val.vID + ",N'" + _val.vName + "')";
                         break;
                     case "Support":
                         strQuery = "INSERT INTO InferSupport VALUES ("
-                                  + _val.vID + ",'" + _val.vName + "')";
+                                  + _val.vID + ",N'" + _val.vName + "')";
                         break;
                     case "Syring":
                         strQuery = "INSERT INTO InferSyring VALUES ("
-                                  + _val.vID + ",'" + _val.vName + "')";
+                                  + _val.vID + ",N'" + _val.vName + "')";
                         break;
                     case "ERClin":
                         strQuery = "INSERT INTO InferERClin VALUES ("
-                                  + _val.vID + ",'" + _val.vName + "')";
+                                  + _val.vID + ",N'" + _val.vName + "')";
                         break;
                     case "BornMethod":
                         strQuery = "INSERT INTO InferBornMethod VALUES ("
-                                  + _val.vID + ",'" + _val.vName + "')";
+                                  + _val.vID + ",N'" + _val.vName + "')";
                         break;
                     case "GnRhaAnt":
                         strQuery = "INSERT INTO InferGnRhaAnt VALUES ("
-                                  + _val.vID + ",'" + _val.vName + "')";
+                                  + _val.vID + ",N'" + _val.vName + "')";
                         break;
                     case "EyeImgType":
                         strQuery = "INSERT INTO OphthalImgType VALUES ("
-                                  + _val.vID + ",'" + _val.vName + "')";
+                                  + _val.vID + ",N'" + _val.vName + "')";
                         break;
                     case "LensType":
                         strQuery = "INSERT INTO OphthalLensType VALUES ("
-                                  + _val.vID + ",'" + _val.vName + "')";
+                                  + _val.vID + ",N'" + _val.vName + "')";
                         break;
                     case "OutLayType":
                         strQuery = "INSERT INTO OutLayTypes VALUES ("
-                                  + _val.vID + ",'" + _val.vName + "')";
+                                  + _val.vID + ",N'" + _val.vName + "')";
                         break;
                     case "ActionType":
                         strQuery = "INSERT INTO LeatherActionType VALUES ("
-                                  + _val.vID + ",'" + _val.vName + "')";
+                                  + _val.vID + ",N'" + _val.vName + "')";
                         break;
                     case "ActionArea":
                         strQuery = "INSERT INTO LeatherActionArea VALUES ("
-                                  + _val.vID + ",'" + _val.vName + "')";
+                                  + _val.vID + ",N'" + _val.vName + "')";
                         break;
                 }
 
@@ -511,67 +511,67 @@ namespace ClinicApp.DBC
                 switch (type)
                 {
                     case "Catheter":
-                        strQuery = "UPDATE InferCatheter SET cName = '"
+                        strQuery = "UPDATE InferCatheter SET cName = N'"
                                   + _val.vName + "' WHERE cID = " + _val.vID;
                         break;
                     case "Cervix":
-                        strQuery = "UPDATE InferCervix SET cName = '"
+                        strQuery = "UPDATE InferCervix SET cName = N'"
                                   + _val.vName + "' WHERE cID = " + _val.vID;
                         break;
                     case "GnRha":
-                        strQuery = "UPDATE InferGnRha SET gName = '"
+                        strQuery = "UPDATE InferGnRha SET gName = N'"
                                   + _val.vName + "' WHERE gID = " + _val.vID;
                         break;
                     case "Medium":
-                        strQuery = "UPDATE InferMedium SET mName = '"
+                        strQuery = "UPDATE InferMedium SET mName = N'"
                                   + _val.vName + "' WHERE mID = " + _val.vID;
                         break;
                     case "Method":
-                        strQuery = "UPDATE InferMethod SET mName = '"
+                        strQuery = "UPDATE InferMethod SET mName = N'"
                                   + _val.vName + "' WHERE mID = " + _val.vID;
                         break;
                     case "Protocol":
-                        strQuery = "UPDATE InferProtocol SET pName = '"
+                        strQuery = "UPDATE InferProtocol SET pName = N'"
                                   + _val.vName + "' WHERE pID = " + _val.vID;
                         break;
                     case "Support":
-                        strQuery = "UPDATE InferSupport SET sName = '"
+                        strQuery = "UPDATE InferSupport SET sName = N'"
                                   + _val.vName + "' WHERE sID = " + _val.vID;
                         break;
                     case "Syring":
-                        strQuery = "UPDATE InferSyring SET sName = '"
+                        strQuery = "UPDATE InferSyring SET sName = N'"
                                   + _val.vName + "' WHERE sID = " + _val.vID;
                         break;
                     case "ERClin":
-                        strQuery = "UPDATE InferERClin SET eName = '"
+                        strQuery = "UPDATE InferERClin SET eName = N'"
                                   + _val.vName + "' WHERE eID = " + _val.vID;
                         break;
                     case "BornMethod":
-                        strQuery = "UPDATE InferBornMethod SET bName = '"
+                        strQuery = "UPDATE InferBornMethod SET bName = N'"
                                  + _val.vName + "' WHERE bID = " + _val.vID;
                         break;
                     case "GnRhaAnt":
-                        strQuery = "UPDATE InferGnRhaAnt SET gName = '"
+                        strQuery = "UPDATE InferGnRhaAnt SET gName = N'"
                                  + _val.vName + "' WHERE gID = " + _val.vID;
                         break;
                     case "EyeImgType":
-                        strQuery = "UPDATE OphthalImgType SET tName = '"
+                        strQuery = "UPDATE OphthalImgType SET tName = N'"
                                  + _val.vName + "' WHERE tID = " + _val.vID;
                         break;
                     case "LensType":
-                        strQuery = "UPDATE OphthalLensType SET leName = '"
+                        strQuery = "UPDATE OphthalLensType SET leName = N'"
                                  + _val.vName + "' WHERE leID = " + _val.vID;
                         break;
                     case "OutLayType":
-                        strQuery = "UPDATE OutLayTypes SET tName = '"
+                        strQuery = "UPDATE OutLayTypes SET tName = N'"
                                  + _val.vName + "' WHERE tID = " + _val.vID;
                         break;
                     case "ActionType":
-                        strQuery = "UPDATE LeatherActionType SET actionTypeName = '"
+                        strQuery = "UPDATE LeatherActionType SET actionTypeName = N'"
                                  + _val.vName + "' WHERE actionTypeID = " + _val.vID;
                         break;
                     case "ActionArea":
-                        strQuery = "UPDATE LeatherActionArea SET actionAreaName = '"
+                        strQuery = "UPDATE LeatherActionArea SET actionAreaName = N'"
                                  + _val.vName + "' WHERE actionAreaID = " + _val.vID;
                         break;
                 }
