@@ -226,6 +226,8 @@ namespace ClinicApp.PL
         {
             if (e.KeyCode == Keys.Delete)
             {
+                if (dgv_city.CurrentRow != null)
+                    currentMouseClickRow = dgv_city.CurrentRow.Index;
                 deleteToolStripMenuItem.PerformClick(); 
                 return;
             }
