@@ -26,6 +26,7 @@ namespace ClinicApp.DBC
 
         public ResultLab(int r, int v, int a, string val)
         {
+            is_valid = true;
             rID = r;
             vID = v; aID = a;
             rVal = val;
