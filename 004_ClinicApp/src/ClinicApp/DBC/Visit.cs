@@ -1026,7 +1026,7 @@ namespace ClinicApp.DBC
                 if (_vis.payDeList != null)
                 {
 
-                    sql += " DELETE FROM PaymentDetails WHERE PID=" + _vis.vID+" ; ";
+                    sql += " DELETE FROM PaymentDetails WHERE PID=" + _vis.visPay.PID+" ; ";
                     sql += PaymentDetails.AddListOfPaymentDetails_query(_vis.payDeList);
 
 
@@ -1312,11 +1312,6 @@ namespace ClinicApp.DBC
             {
                 string sql;
                 string imgUrlPath = Visit.GetVisitAikoImgUrlById(_id);
-                if (!string.IsNullOrEmpty(imgUrlPath) && Directory.Exists(imgUrlPath))
-                {
-                    Directory.Delete(imgUrlPath, true);
-
-                }
 
                 sql = " DELETE FROM Visit WHERE vID = " + _id + " ; "
                     + " DELETE FROM ResultLab WHERE vID=" + _id + " ; "
@@ -1338,6 +1333,11 @@ namespace ClinicApp.DBC
 
 
                 result = DAL.TransDB.Instance.ExecuteTrans(sql);
+                if (result && !string.IsNullOrEmpty(imgUrlPath) && Directory.Exists(imgUrlPath))
+                {
+                    Directory.Delete(imgUrlPath, true);
+
+                }
 
 
             }
@@ -1515,15 +1515,16 @@ namespace ClinicApp.DBC
                 string imgUrlPath = "";
                 string sqlDeleteOther = "";
                 VisitPayment visPayment = null;
+                List<string> imgPaths = new List<string>();
                 DataTable tblVisits = GetAllVisitsByPatientID(_id);
 
                 foreach (DataRow dr in tblVisits.Rows)
                 {
 
                     imgUrlPath = Visit.GetVisitAikoImgUrlById(Convert.ToInt32(dr["vID"].ToString()));
-                    if (!string.IsNullOrEmpty(imgUrlPath) && Directory.Exists(imgUrlPath))
+                    if (!string.IsNullOrEmpty(imgUrlPath))
                     {
-                        Directory.Delete(imgUrlPath, true);
+                        imgPaths.Add(imgUrlPath);
 
                     }
 
@@ -1547,6 +1548,16 @@ namespace ClinicApp.DBC
 
                 sql = sqlDeleteOther + " DELETE FROM Visit WHERE pID = " + _id + " ; ";
                 result = DAL.TransDB.Instance.ExecuteTrans(sql);
+                if (result)
+                {
+                    foreach (string path in imgPaths)
+                    {
+                        if (Directory.Exists(path))
+                        {
+                            Directory.Delete(path, true);
+                        }
+                    }
+                }
 
 
             }
