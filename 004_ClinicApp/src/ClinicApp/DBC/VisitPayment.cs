@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 
 namespace ClinicApp.DBC
 {    
@@ -348,7 +349,7 @@ namespace ClinicApp.DBC
             {
                 string sql = "INSERT INTO VisitPayment VALUES ("
                             + _pay.pID + "," + _pay.vID + "," + _pay.sID + "," 
-                            + _pay.amount + "," + _pay.discount + ",'" + SqlText(_pay.info) + "')";
+                            + _pay.amount.ToString(CultureInfo.InvariantCulture) + "," + _pay.discount.ToString(CultureInfo.InvariantCulture) + ",'" + SqlText(_pay.info) + "')";
 
                 return DAL.TransDB.Instance.ExecuteTrans(sql);
 
@@ -367,7 +368,7 @@ namespace ClinicApp.DBC
             {
                 sql = " INSERT INTO VisitPayment VALUES ("
                             + _pay.pID + "," + _pay.vID + "," + _pay.sID + ","
-                            + _pay.amount + "," + _pay.discount + ",'" + SqlText(_pay.info) + "'); ";
+                            + _pay.amount.ToString(CultureInfo.InvariantCulture) + "," + _pay.discount.ToString(CultureInfo.InvariantCulture) + ",'" + SqlText(_pay.info) + "'); ";
 
             }
             catch (Exception ex) { BL.MyTools.ShowError(ex); }
@@ -382,7 +383,7 @@ namespace ClinicApp.DBC
             try
             {
                 string sql = "UPDATE VisitPayment SET "
-                           + " VID =" + _pay.vID + ", SID =" + _pay.sID + ", Amount =" + _pay.amount + ", Discount =" + _pay.discount 
+                           + " VID =" + _pay.vID + ", SID =" + _pay.sID + ", Amount =" + _pay.amount.ToString(CultureInfo.InvariantCulture) + ", Discount =" + _pay.discount.ToString(CultureInfo.InvariantCulture) 
                            + ", Info ='" + SqlText(_pay.info) + "' "
                            + " WHERE PID = " + _pay.pID;
 
@@ -401,8 +402,8 @@ namespace ClinicApp.DBC
             try
             {
                 sql = " UPDATE VisitPayment SET "
-                           + " VID =" + _pay.vID + ", SID =" + _pay.sID + ", Amount =" + _pay.amount + ", Discount ="
-                           + _pay.discount + ", Info ='" + SqlText(_pay.info) + "' "
+                           + " VID =" + _pay.vID + ", SID =" + _pay.sID + ", Amount =" + _pay.amount.ToString(CultureInfo.InvariantCulture) + ", Discount ="
+                           + _pay.discount.ToString(CultureInfo.InvariantCulture) + ", Info ='" + SqlText(_pay.info) + "' "
                            + " WHERE PID = " + _pay.pID + " ; ";
 
             }
