@@ -98,7 +98,18 @@ namespace ClinicApp.PL
 
         private bool CheckIfVisitHasVideo(string path)
         {
-            this.filesPath = Directory.GetFiles(path, "*.*", SearchOption.AllDirectories).Where(s => videoPattern.Contains(Path.GetExtension(s))).ToArray();
+            try
+            {
+                this.filesPath = Directory.GetFiles(path, "*.*", SearchOption.AllDirectories).Where(s => videoPattern.Contains(Path.GetExtension(s))).ToArray();
+            }
+            catch (IOException)
+            {
+                return false;
+            }
+            catch (UnauthorizedAccessException)
+            {
+                return false;
+            }
 
             if (filesPath.Length > 0)
             {
