@@ -287,7 +287,11 @@ namespace ClinicApp.PL
                 }
                 else currentMouseClickRow = -1;
             }
-            catch (Exception) { }
+            catch (Exception ex)
+            {
+                MyTools.ShowError(ex);
+                btn_new.PerformClick();
+            }
         }
 
         private void deleteToolStripMenuItem_Click(object sender, EventArgs e)
