@@ -613,9 +613,9 @@ namespace ClinicApp.PL
                         dgv_Perscription.Rows.Add();
                         i = dgv_Perscription.Rows.Count - 1;
                     }
-                    else if (currentMouseClickRow >= 0 && currentMouseClickRow < dgv_Perscription.Rows.Count)
+                    else if (persID_NewUpdate >= 0 && persID_NewUpdate < dgv_Perscription.Rows.Count)
                     {
-                        i = currentMouseClickRow;
+                        i = persID_NewUpdate;
 
                     }
 
