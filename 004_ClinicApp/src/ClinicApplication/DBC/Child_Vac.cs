@@ -306,9 +306,9 @@ namespace ClinicApp.DBC
                 string q = "INSERT INTO Child_Vac VALUES ("
                 + _chv.cvID + ","
                 + _chv.vacID + ","
-                + _chv.cID + ",'"
-                + BL.MyTools.GetDateTime(_chv.vacDate.ToString()) + "','"
-                + BL.MyTools.GetDateTime(_chv.vacMust.ToString()) + "',"
+                + _chv.cID + ","
+                + (string.IsNullOrEmpty(_chv.vacDate.ToString()) ? "NULL" : "'" + BL.MyTools.GetDateTime(_chv.vacDate.ToString()) + "'") + ","
+                + (string.IsNullOrEmpty(_chv.vacMust.ToString()) ? "NULL" : "'" + BL.MyTools.GetDateTime(_chv.vacMust.ToString()) + "'") + ","
                 + _chv.status + ",'"
                 + SqlText(_chv.notes) + "'"
                 + " )";
