@@ -54,7 +54,7 @@ namespace ClinicApp.DBC
                    
                     for (int i = 0; i < dt.Rows.Count; i++)
                     {
-                        props = XMLTools.XMLObjects.DeserializeObjectWithCheck<VisitNeuroProps>(otherProps.Rows[i][0].ToString(), "VisitHeartProps");
+                        props = XMLTools.XMLObjects.DeserializeObjectWithCheck<VisitNeuroProps>(otherProps.Rows[i][0].ToString(), "VisitNeuroProps");
                         if (props != null)
                         {
                             dt.Rows[i]["bloodPressure"] = props.bloodPressure;
@@ -102,7 +102,7 @@ namespace ClinicApp.DBC
                     dt.Columns.Add("catheterimgNote");
                     for (int i = 0; i < dt.Rows.Count; i++)
                     {
-                        props = XMLTools.XMLObjects.DeserializeObjectWithCheck<VisitNeuroProps>(otherProps.Rows[i][0].ToString(), "VisitHeartProps");
+                        props = XMLTools.XMLObjects.DeserializeObjectWithCheck<VisitNeuroProps>(otherProps.Rows[i][0].ToString(), "VisitNeuroProps");
                         if (props != null)
                         {
                             dt.Rows[i]["bloodPressure"] = props.bloodPressure;
@@ -179,7 +179,7 @@ namespace ClinicApp.DBC
                 {
                     if (!string.IsNullOrEmpty(dt.Rows[0][0].ToString()))
                     {
-                        props = XMLTools.XMLObjects.DeserializeObjectWithCheck<VisitNeuroProps>(dt.Rows[0][0].ToString(), "VisitHeartProps");
+                        props = XMLTools.XMLObjects.DeserializeObjectWithCheck<VisitNeuroProps>(dt.Rows[0][0].ToString(), "VisitNeuroProps");
                         return props;
                     }
                     else
