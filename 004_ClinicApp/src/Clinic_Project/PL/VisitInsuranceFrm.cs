@@ -97,7 +97,7 @@ namespace ClinicApp.PL
                 {//new
                     incID = InsuranceDetails.GetNewInsuranceDetailsID();
                 }
-                else
+                else if (_inDe != null)
                 {
                     incID = _inDe.IncID;
                     cbx_insurCoName.SelectedValue = _inDe.CID;
