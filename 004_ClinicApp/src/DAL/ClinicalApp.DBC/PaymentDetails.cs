@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 
 namespace ClinicApp.DBC
 {
@@ -352,7 +353,7 @@ namespace ClinicApp.DBC
                                + _pay.dID + ","
                                + _pay.pID + ","
                                + _pay.detailID + ","
-                               + _pay.amount + ",'"
+                               + _pay.amount.ToString(CultureInfo.InvariantCulture) + ",'"
                                + SqlText(_pay.info) + "')";
                 return DAL.TransDB.Instance.ExecuteTrans(cmdText);
             }
@@ -378,7 +379,7 @@ namespace ClinicApp.DBC
                                                  + pay.dID + ","
                                                  + pay.pID + ","
                                                  + pay.detailID + ","
-                                                 + pay.amount + ",'"
+                                                 + pay.amount.ToString(CultureInfo.InvariantCulture) + ",'"
                                                  + SqlText(pay.info) + "'); ";
                     }
                     return DAL.TransDB.Instance.ExecuteTrans(Trans_query);
@@ -410,7 +411,7 @@ namespace ClinicApp.DBC
                                                  + Id + ","
                                                  + pay.pID + ","
                                                  + pay.detailID + ","
-                                                 + pay.amount + ",'"
+                                                 + pay.amount.ToString(CultureInfo.InvariantCulture) + ",'"
                                                  + SqlText(pay.info) + "'); ";
                         Id++;
                     }
@@ -439,9 +440,9 @@ namespace ClinicApp.DBC
                 string cmdText = "UPDATE PaymentDetails SET " +
                                  " PID =" + _pay.pID + "," +
                                  " detailID =" + _pay.detailID + "," +
-                                 " Amount =" + _pay.amount + "," +
+                                 " Amount =" + _pay.amount.ToString(CultureInfo.InvariantCulture) + "," +
                                  " Info ='" + SqlText(_pay.info) + "' " +
-                                 " WHERE DID = " + _pay.dID;
+                                 " WHERE DID = " + _id;
                 return DAL.TransDB.Instance.ExecuteTrans(cmdText);
             }
             catch (Exception ex)
