@@ -26,6 +26,7 @@ namespace ClinicApp.DBC
 
         public Perscription(int p, int v, int d, string pc, string hu, string no)
         {
+            is_valid = true;
             pID = p;
             vID = v;
             drugID = d;
