@@ -30,6 +30,7 @@ namespace ClinicApp.DBC
             revDate = revdate;
             review = revi;
             visitID = visid;
+            is_valid = true;
         }
         #endregion
 
