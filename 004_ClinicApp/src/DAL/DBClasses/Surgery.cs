@@ -35,7 +35,7 @@ namespace ClinicApp.DBC
             this.inClinic = inclinic;
             this.sDate = date;
             this.sTime = time;
-
+            this.is_valid = true;
         }
 
         #endregion
@@ -400,7 +400,7 @@ namespace ClinicApp.DBC
                                     " vID = " + _sur.vID + ", hosID =" + _sur.hosID + "," +
                                       " inClinic ='" + _sur.inClinic + "', sDate ='" + MyTools.GetDateTime(_sur.sDate.ToString()) + "'," +
                                       " sTime ='" + MyTools.GetDateTime(_sur.sTime.ToString()) + "'," +
-                                       " anesDoc ='" + SqlText(_sur.anesDoc) + "', coDoc ='" + SqlText(_sur.coDoc) + "', note ='" + SqlText(_sur.note) + "'  WHERE sID = " + _sur.sID;
+                                       " anesDoc ='" + SqlText(_sur.anesDoc) + "', coDoc ='" + SqlText(_sur.coDoc) + "', note ='" + SqlText(_sur.note) + "'  WHERE sID = " + _id;
 
                 return DAL.TransDB.Instance.ExecuteTrans(qry);
 
