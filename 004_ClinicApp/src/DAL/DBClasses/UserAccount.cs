@@ -279,7 +279,7 @@ namespace ClinicApp.DBC
             {
                 string qry = "UPDATE UserAccount SET  uName = '" +
                             SqlText(_userAcc.uName) + "', userName = '"
-                            + SqlText(_userAcc.userName) + "', passWord = '" + SqlText(_userAcc.passWord) + "', type=" + _userAcc.type + "  WHERE uID = " + _userAcc.uID;
+                            + SqlText(_userAcc.userName) + "', passWord = '" + SqlText(_userAcc.passWord) + "', type=" + _userAcc.type + "  WHERE uID = " + _id;
 
                 return DAL.TransDB.Instance.ExecuteTrans(qry);
 
