@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using DAL;
 using BL;
 
@@ -190,7 +191,7 @@ namespace ClinicApp.DBC
                    + _inCo.iID
                    + ",'"
                    + (_inCo.name ?? "").Replace("'", "''")
-                   + "',"+ _inCo.percentAmount + ",'"
+                   + "',"+ _inCo.percentAmount.ToString(CultureInfo.InvariantCulture) + ",'"
                    + (_inCo.webLink ?? "").Replace("'", "''")
                    + "')";
 
@@ -211,9 +212,9 @@ namespace ClinicApp.DBC
             try
             {
                string sql = "UPDATE InsuranceCo SET "
-               + " Name = '" + (_inCo.name ?? "").Replace("'", "''") + "' , PercentAmount = " + _inCo.percentAmount + ", "
+               + " Name = '" + (_inCo.name ?? "").Replace("'", "''") + "' , PercentAmount = " + _inCo.percentAmount.ToString(CultureInfo.InvariantCulture) + ", "
                + " WebLink = '" + (_inCo.webLink ?? "").Replace("'", "''") + "'"       
-               + " WHERE IID = " + _inCo.iID;
+               + " WHERE IID = " + _id;
 
                 return TransDB.Instance.ExecuteTrans(sql);
             }
