@@ -298,8 +298,9 @@ namespace ClinicApp.PL
                     if (e.Button == MouseButtons.Left)
                     {
                         #region "set account data"
-                        drugId_NewUpdate = Convert.ToInt32(dgv_drug.Rows[currentMouseClickRow].Cells["dID"].Value);
-                        SetDrugDataToControls(drugId_NewUpdate);
+                        int clickedDrugId = Convert.ToInt32(dgv_drug.Rows[currentMouseClickRow].Cells["dID"].Value);
+                        SetDrugDataToControls(clickedDrugId);
+                        drugId_NewUpdate = clickedDrugId;
                         #endregion
                     }
                     #endregion
@@ -311,7 +312,7 @@ namespace ClinicApp.PL
 
 
             }
-            catch (Exception) { }
+            catch (Exception ex) { MyTools.ShowError(ex); }
         }
 
         private void delete_Drug_toolStripMenuItem2_Click(object sender, EventArgs e)
