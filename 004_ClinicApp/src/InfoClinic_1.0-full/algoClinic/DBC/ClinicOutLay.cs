@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 
 namespace ClinicApp.DBC
 {
@@ -297,7 +298,7 @@ namespace ClinicApp.DBC
                     + _out.outID + ","
                     + _out.typeID + ",'"
                     + BL.MyTools.GetDateTime(_out.outDate.ToString()) + "',"
-                    + _out.value + ",'"
+                    + _out.value.ToString(CultureInfo.InvariantCulture) + ",'"
                     + (_out.info ?? String.Empty).Replace("'", "''") + "' )";
                 return DAL.TransDB.Instance.ExecuteTrans(QUERY);
             }
@@ -319,7 +320,7 @@ namespace ClinicApp.DBC
                     " outID = " + _out.outID +
                     ", typeID = " + _out.typeID +
                     ", outDate ='" + BL.MyTools.GetDateTime(_out.outDate.ToString()) +
-                    "', value =" + _out.value +
+                    "', value =" + _out.value.ToString(CultureInfo.InvariantCulture) +
                     ", info ='" + (_out.info ?? String.Empty).Replace("'", "''") +
                     "'"
                     + "  WHERE outID = " + _id;
