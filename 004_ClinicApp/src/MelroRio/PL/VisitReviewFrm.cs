@@ -157,7 +157,7 @@ namespace ClinicApp.PL
                                     )
                                 {
 
-                                    DateTime rDate = DateTime.Parse(r.Cells["revDate"].Value.ToString(), System.Globalization.CultureInfo.InvariantCulture, DateTimeStyles.AssumeUniversal);
+                                    DateTime rDate = DateTime.Parse(r.Cells["revDate"].Value.ToString(), System.Globalization.CultureInfo.CurrentCulture);
                                     if (rDate.CompareTo(visitDate) == 1)
                                     {
                                         revList.Add(new Review(id, Convert.ToDateTime(r.Cells["revDate"].Value),
@@ -225,7 +225,7 @@ namespace ClinicApp.PL
                                     !string.IsNullOrEmpty(r.Cells["review"].Value.ToString())
                                     )
                                 {
-                                    DateTime rDate = DateTime.Parse(r.Cells["revDate"].Value.ToString(), System.Globalization.CultureInfo.InvariantCulture, DateTimeStyles.AssumeUniversal);
+                                    DateTime rDate = DateTime.Parse(r.Cells["revDate"].Value.ToString(), System.Globalization.CultureInfo.CurrentCulture);
                                     if (rDate.CompareTo(visitDate) == 1)
                                     {
                                         revList.Add(new Review(id, Convert.ToDateTime(r.Cells["revDate"].Value),
@@ -387,7 +387,7 @@ namespace ClinicApp.PL
         {
             try
             {
-                if (dgv_review.Columns[e.ColumnIndex].Name == "revDate")
+                if (e.RowIndex >= 0 && dgv_review.Columns[e.ColumnIndex].Name == "revDate")
                 {
                     dtpCurrentRow = e.RowIndex;
                     dtp.Visible = true;
@@ -419,7 +419,8 @@ namespace ClinicApp.PL
 
             if (dgv_review.Columns[e.ColumnIndex].Name == "revDate")
             {
-                dgv_review.Rows[dtpCurrentRow].Cells["revDate"].Value = dtp.Text.ToString();
+                if (e.RowIndex == dtpCurrentRow && (dgv_review.Rows[e.RowIndex].Cells["revDate"].Value == null || string.IsNullOrEmpty(dgv_review.Rows[e.RowIndex].Cells["revDate"].Value.ToString())))
+                    dgv_review.Rows[dtpCurrentRow].Cells["revDate"].Value = dtp.Text.ToString();
                 dtp.Visible = false;
             }
 
