@@ -396,6 +396,7 @@ namespace ClinicApp.PL
                 }
                 else if (dgv_analysis.Rows[currentMouseClickRow].Cells["tag"].Value.ToString() == "new" ||  dgv_analysis.Rows[currentMouseClickRow].Cells["tag"].Value.ToString() == "")
                 {
+                    dgv_analysis.Rows.RemoveAt(currentMouseClickRow);
                     if (numRecordeAddedOnce > 0)
                         numRecordeAddedOnce--;
                 }
