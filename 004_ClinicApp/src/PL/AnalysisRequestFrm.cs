@@ -308,12 +308,16 @@ namespace ClinicApp.PL
 
         private void txt__analysisNameSearch_TextChanged(object sender, EventArgs e)
         {
-            this.FillDgvData();
+            for (int row = 0; row < dgv_analysis.Rows.Count; row++)
+            {
+                dgv_analysis.Rows[row].Cells["searchId"].Value = dgv_analysis.Rows.Count;
+                dgv_analysis.Rows[row].DefaultCellStyle.BackColor = Color.Empty;
+            }
             if (!string.IsNullOrEmpty(txt__analysisNameSearch.Text))
             {
                 this.serachDgv(txt__analysisNameSearch.Text);
             }
-            else { this.FillDgvData(); }
+            else { dgv_analysis.Sort(dgv_analysis.Columns["ID"], ListSortDirection.Ascending); }
 
 
 
