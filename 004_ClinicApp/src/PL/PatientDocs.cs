@@ -256,7 +256,6 @@ namespace ClinicApp.PL
                 {
                     imagesPathList = new List<DBC.picInfo>();
                 }
-                imagesPathList.Add(eyePic);
                 pic = new PictureBox();
                 pic.BackgroundImageLayout = ImageLayout.Stretch;
                 pic.Width = 120;
@@ -266,6 +265,7 @@ namespace ClinicApp.PL
                 pic.MouseClick += new MouseEventHandler(pictureBox1_MouseClick);
                 pic.BackgroundImage = GetCopyImage(file);
                 flowLayoutPanel1.Controls.Add(pic);
+                imagesPathList.Add(eyePic);
             }
             catch (Exception ex)
             {
@@ -330,7 +330,7 @@ namespace ClinicApp.PL
                         row["ID"] = i + 1;
                         string img = @"file:\\" +System.IO.Path.GetFullPath(imagesPathList[i].file); 
                         row["imagePath"] = img;
-                        using (System.IO.FileStream fs = new System.IO.FileStream(System.IO.Path.GetFullPath(imagesPathList[i].file),System.IO.FileMode.Open))
+                        using (System.IO.FileStream fs = new System.IO.FileStream(System.IO.Path.GetFullPath(imagesPathList[i].file),System.IO.FileMode.Open,System.IO.FileAccess.Read))
                         using (System.IO.BinaryReader br = new System.IO.BinaryReader(fs))
                         {
                             Byte[] imgbyte = new Byte[fs.Length + 1];
@@ -389,7 +389,7 @@ namespace ClinicApp.PL
                 
                 if (imagesPathList != null && imagesPathList.Count > 0)
                 {
-                    tag= imagesPathList.Count;
+                    tag= imagesPathList.Max(p => p.tag) + 1;
                 }
                 for (int i = 0; i < ofd_openImagePath.FileNames.Length; i++)
                 {
@@ -457,7 +457,7 @@ namespace ClinicApp.PL
             imgfrm.picb_image.BackgroundImageLayout = ImageLayout.Zoom;
             imgfrm.picb_image.BackgroundImage = (((System.Drawing.Bitmap)pb.BackgroundImage));
 
-            imgfrm.currentImgIndex = Convert.ToInt32(pb.Tag);
+            imgfrm.currentImgIndex = flowLayoutPanel1.Controls.IndexOf(pb);
             if (imagesPathList!=null)
             {
                 for (int i = 0; i < imagesPathList.Count; i++)
