@@ -172,6 +172,7 @@ namespace ClinicApp.PL
                         this.Close();
                     else
                     {
+                        saved = false;
                         MessageBox.Show(_sur.Validation_text, "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         ts_saveStatus.Text = errorOccurred;
                         ts_saveStatus.BackColor = Color.Red;
@@ -186,6 +187,7 @@ namespace ClinicApp.PL
                             this.Close();
                         else
                         {
+                            saved = false;
                             MessageBox.Show(_sur.Validation_text, "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             ts_saveStatus.Text = errorOccurred;
                             ts_saveStatus.BackColor = Color.Red;
