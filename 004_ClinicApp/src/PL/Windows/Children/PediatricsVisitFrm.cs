@@ -1487,7 +1487,10 @@ namespace ClinicApp.PL
                     imagePattern += "*." + val.FormatDescription + ",";
                 }
                 imagePattern += "*.JPG";
-                imagesPathList = new List<picInfo>();
+                if (imagesPathList == null)
+                {
+                    imagesPathList = new List<picInfo>();
+                }
                 int imgCount = 1;
                 if (!string.IsNullOrEmpty(path))
                 {
