@@ -506,7 +506,7 @@ namespace ClinicApp.PL
                                 foreach (string file in Directory.GetFiles(visitFolder, "*.*", SearchOption.TopDirectoryOnly)
                                                                  .Where(s => imagePattern.Contains(Path.GetExtension(s).ToUpper())).ToArray())
                                 {
-                                    oSheet.Cells[startRowIndex, startColIndex] = @"=HYPERLINK(""" + Application.StartupPath + file + @""", """ + file.Remove(0, visitFolder.Length + 1) + @""")";
+                                    oSheet.Cells[startRowIndex, startColIndex] = @"=HYPERLINK(""" + Path.GetFullPath(file) + @""", """ + file.Remove(0, visitFolder.Length + 1) + @""")";
                                     startRowIndex++;
                                 }
                             }
@@ -520,6 +520,7 @@ namespace ClinicApp.PL
                                 if (count > 0)
                                 {
                                     withCameraImages = true;
+                                    int imagesEndRow = startRowIndex;
                                     startRowIndex = old_startRow;
                                     startColIndex += 2;
                                     oSheet.Cells[startRowIndex, startColIndex] = System_Varibles._CULTURE == "ar" ? "فيديو التنظير" : "Endoscopy Video";
@@ -528,8 +529,9 @@ namespace ClinicApp.PL
                                        .Where(s => videoPattern.Contains(Path.GetExtension(s))).ToArray();
                                     string file = fileArray[0].ToString();
                                     {
-                                        oSheet.Cells[startRowIndex, startColIndex] = @"=HYPERLINK(""" + Application.StartupPath + file + @""", """ + file.Remove(0, visitFolder.Length + 1) + @""")";
+                                        oSheet.Cells[startRowIndex, startColIndex] = @"=HYPERLINK(""" + Path.GetFullPath(file) + @""", """ + file.Remove(0, visitFolder.Length + 1) + @""")";
                                     }
+                                    startRowIndex = Math.Max(imagesEndRow, startRowIndex + 1);
                                 }
                             }
                             if (withCameraImages)
