@@ -352,6 +352,7 @@ namespace ClinicApp.PL
                     cbx_visitSlice.SelectedValue = visitPay.SID;
                     txt_visitPamentAmount.Text = visitPay.Amount.ToString();
                     txt_discount.Text = visitPay.Discount.ToString();
+                    txt_info.Text = visitPay.Info;
                 }
                 else
                 {
@@ -376,6 +377,7 @@ namespace ClinicApp.PL
                                 cbx_visitSlice.SelectedValue = visitPay.SID;
                                 txt_visitPamentAmount.Text = visitPay.Amount.ToString();
                                 txt_discount.Text = visitPay.Discount.ToString();
+                                txt_info.Text = visitPay.Info;
 
                                 inDe = InsuranceDetails.GetInsuranceDetailsByVisitId(vID);
                                 break;
@@ -397,14 +399,15 @@ namespace ClinicApp.PL
             }
             if (!string.IsNullOrEmpty(txt_discount.Text))
             {
-                discountAmount = float.Parse(txt_discount.Text);
+                float.TryParse(txt_discount.Text, out discountAmount);
             }
             foreach (DataGridViewRow row in dgv_PaymentDetails.Rows)
             {
                 if (row.Cells["DetailID"] != null && row.Cells["DetailID"].Value != null && !string.IsNullOrEmpty(row.Cells["DetailID"].Value.ToString()) &&
                     row.Cells["Amount"] != null && row.Cells["Amount"].Value != null && !string.IsNullOrEmpty(row.Cells["Amount"].Value.ToString()))
                 {
-                    detailsAmount = detailsAmount + float.Parse(row.Cells["Amount"].Value.ToString());
+                    float rowAmount;
+                    if (float.TryParse(row.Cells["Amount"].Value.ToString(), out rowAmount)) detailsAmount = detailsAmount + rowAmount;
                 }
             }
 
@@ -532,7 +535,7 @@ namespace ClinicApp.PL
                     ts_saveStatus.BackColor = Color.Red;
                     saved = false;
                 }
-                else
+                else if (saved)
                 {
                     ///// Instanc PaymentDetails
                     this.payDeList = new List<PaymentDetails>();
