@@ -807,7 +807,7 @@ namespace ClinicApp.PL
             this.cbx_outLayYear.Name = "cbx_outLayYear";
             this.cbx_outLayYear.Size = new System.Drawing.Size(118, 24);
             this.cbx_outLayYear.TabIndex = 174;
-            this.cbx_outLayYear.SelectedIndexChanged += new System.EventHandler(this.cbx_month_SelectedIndexChanged);
+            this.cbx_outLayYear.SelectedIndexChanged += new System.EventHandler(this.cbx_outLayMonth_SelectedIndexChanged);
             this.cbx_outLayYear.KeyDown += new System.Windows.Forms.KeyEventHandler(this.VisitPaymentsShowFrm_KeyDown);
             this.cbx_outLayYear.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.cbx_visitSlice_KeyPress);
             // 
