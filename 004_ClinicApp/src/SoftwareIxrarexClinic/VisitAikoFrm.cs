@@ -72,6 +72,7 @@ namespace ClinicApp.PL
                 }
                 txt_value.Text = value;
 
+                cbx_eyeImgType.SelectedValueChanged -= new EventHandler(cbx_eyeImgType_SelectedValueChanged);
                 switch (DAL.System_Varibles._CLINIC_TYPE)
                 {
                     case "all":
@@ -88,6 +89,8 @@ namespace ClinicApp.PL
                         }
                         break;
                 }
+
+                cbx_eyeImgType.SelectedValueChanged += new EventHandler(cbx_eyeImgType_SelectedValueChanged);
 
                 if (deletedImagesPathList != null)
                 {
@@ -372,7 +375,7 @@ namespace ClinicApp.PL
             if (ofd_openImagePath.ShowDialog() == DialogResult.OK)
             {
                 if (imagesPathList != null && imagesPathList.Count > 0)
-                    imageIndex = imagesPathList.Count;
+                    imageIndex = imagesPathList.Max(p => p.tag) + 1;
                 for (int i = 0; i < ofd_openImagePath.FileNames.Length; i++)
                 {
                     setImageToPictureBoxFlowlayout(ofd_openImagePath.FileNames[i], imageIndex);
@@ -434,7 +437,7 @@ namespace ClinicApp.PL
             ImageShowFrm imageFrm = new ImageShowFrm();
             imageFrm.picb_image.BackgroundImageLayout = ImageLayout.Zoom;
             imageFrm.picb_image.BackgroundImage = pic.BackgroundImage;
-            imageFrm.currentImgIndex = Convert.ToInt32(pic.Tag);
+            imageFrm.currentImgIndex = flowLayoutPanel1.Controls.IndexOf(pic);
             if (imagesPathList != null)
             {
                 for (int i = 0; i < imagesPathList.Count; i++)
