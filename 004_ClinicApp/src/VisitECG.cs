@@ -52,6 +52,7 @@ namespace ClinicApp.PL
         public string visDate;
 
         public string value;
+        private string value_temp;
         string culutre = System_Varibles._CULTURE;
         public VisitECG()
         {
@@ -68,6 +69,7 @@ namespace ClinicApp.PL
                 ts_saveStatus.BackColor = System.Drawing.SystemColors.Control;
                 aiko_temp = aiko;
                 imgType_temp = imgType;
+                value_temp = value;
                 if (!string.IsNullOrEmpty(aiko))
                 {
                     txt_visAiko.Text = aiko;
@@ -223,6 +225,7 @@ namespace ClinicApp.PL
         {
             try
             {
+                Image image = GetCopyImage(file);
                 picInfo info = new picInfo();
                 info.file = file;
                 info.tag = tag;
@@ -239,7 +242,7 @@ namespace ClinicApp.PL
                 pic.Tag = tag;
                 pic.MouseDoubleClick += new MouseEventHandler(pictureBox1_MouseDoubleClick);
                 pic.MouseClick += new MouseEventHandler(pictureBox1_MouseClick);
-                pic.BackgroundImage = GetCopyImage(file);
+                pic.BackgroundImage = image;
                 flowLayoutPanel1.Controls.Add(pic);
             }
             catch (Exception ex)
@@ -362,7 +365,7 @@ namespace ClinicApp.PL
             {
                 if (imagesPathList != null && imagesPathList.Count > 0)
                 {
-                    n = imagesPathList.Count;
+                    n = imagesPathList.Max(p => p.tag) + 1;
                 }
                 for (int i = 0; i < ofd_openImagePath.FileNames.Length; i++)
                 {
@@ -380,7 +383,7 @@ namespace ClinicApp.PL
                 imgType = imgType_temp;
                 imagesPathList = imagesPathList_temp;
                 deletedImagesPathList = deletedImagesPathList_temp;
-                value = "";
+                value = value_temp;
             }
             this.Close();
         }
@@ -427,7 +430,7 @@ namespace ClinicApp.PL
             ImageShowFrm frm = new ImageShowFrm();
             frm.picb_image.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             frm.picb_image.BackgroundImage = pic.BackgroundImage;
-            frm.currentImgIndex = Convert.ToInt32(pic.Tag);
+            frm.currentImgIndex = flowLayoutPanel1.Controls.IndexOf(pic);
             if (imagesPathList != null)
             {
                 for (int i = 0; i < imagesPathList.Count; i++)
