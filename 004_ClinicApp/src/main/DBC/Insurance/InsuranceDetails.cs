@@ -314,7 +314,7 @@ namespace ClinicApp.DBC
                              + " CID =" + _inDe.cID
                              + ", VID =" + _inDe.vID
                              + ", INumber ='" + SqlText(_inDe.iNumber) + "', Approved ='" + _inDe.approved + "', ClaimNum ='" + SqlText(_inDe.claimNum) + "'" 
-                             + " WHERE IncID = " + _inDe.incID;
+                             + " WHERE IncID = " + _id;
                 return DAL.TransDB.Instance.ExecuteTrans(query); ;
             }
             catch (Exception ex)
