@@ -122,6 +122,12 @@ namespace DAL
         {
             if (list != null && list.Length > 0)
             {
+                if (list.Length < 26)
+                {
+                    string[] full = GetSettingsList();
+                    System.Array.Copy(list, full, list.Length);
+                    list = full;
+                }
                 _KeyEncryption = list[0];
                 _ADMIN_PASS = list[1];
                 _ROWS_DISPLAY_COUNT = System.Convert.ToInt32(list[2]);
