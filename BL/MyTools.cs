@@ -50,7 +50,7 @@ namespace BL
         public static string GetDate(string dateText)
         {
             DateTime date;
-            return "'" + (TryParse(dateText, out date) ? date.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) : dateText) + "'";
+            return "'" + (TryParse(dateText, out date) ? date.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) : (dateText ?? "").Replace("'", "''")) + "'";
         }
 
         private static bool TryParse(string text, out DateTime date)
