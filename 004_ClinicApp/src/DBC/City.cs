@@ -191,7 +191,7 @@ namespace ClinicApp.DBC
             {
                string sql = "UPDATE City SET "
                + " cName = '" + (_clin.cName ?? "").Replace("'", "''") + "'"
-               + " WHERE cID = " + _clin.cID;
+               + " WHERE cID = " + _id;
 
                 return TransDB.Instance.ExecuteTrans(sql);
             }

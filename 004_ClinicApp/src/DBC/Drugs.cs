@@ -253,7 +253,7 @@ namespace ClinicApp.DBC
                + " nameEn = '" + (_drug.nameEn ?? "").Replace("'", "''") + "', nameAr = '" + (_drug.nameAr ?? "").Replace("'", "''")
                + "', caliber = '" + (_drug.caliber ?? "").Replace("'", "''") + "', factory = '" + (_drug.factory ?? "").Replace("'", "''")
                + "', usage = '" + (_drug.usage ?? "").Replace("'", "''") + "', composition = '" + (_drug.composition ?? "").Replace("'", "''") + "'"
-               + " WHERE dID = " + _drug.dID;
+               + " WHERE dID = " + _id;
 
                 return TransDB.Instance.ExecuteTrans(sql);
             }

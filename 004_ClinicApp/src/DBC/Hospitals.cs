@@ -245,7 +245,7 @@ namespace ClinicApp.DBC
                + "', region = '" + (_hos.region ?? "").Replace("'", "''") + "', address = '" + (_hos.address ?? "").Replace("'", "''")
                + "', info = '" + (_hos.info ?? "").Replace("'", "''")
                + "'"                 
-               + " WHERE hID = " + _hos.hID;
+               + " WHERE hID = " + _id;
 
                 return TransDB.Instance.ExecuteTrans(sql);
             }

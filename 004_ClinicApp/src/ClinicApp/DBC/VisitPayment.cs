@@ -385,7 +385,7 @@ namespace ClinicApp.DBC
                 string sql = "UPDATE VisitPayment SET "
                            + " VID =" + _pay.vID + ", SID =" + _pay.sID + ", Amount =" + _pay.amount.ToString(CultureInfo.InvariantCulture) + ", Discount =" + _pay.discount.ToString(CultureInfo.InvariantCulture) 
                            + ", Info ='" + SqlText(_pay.info) + "' "
-                           + " WHERE PID = " + _pay.pID;
+                           + " WHERE PID = " + _id;
 
                 return DAL.TransDB.Instance.ExecuteTrans(sql);
 

@@ -246,7 +246,7 @@ namespace ClinicApp.DBC
             try
             {
                 string qry = "UPDATE Town SET  tName = '" +
-                          SqlText(_town.tName) + "', city=" + _town.city + "  WHERE tID = " + _town.tID;
+                          SqlText(_town.tName) + "', city=" + _town.city + "  WHERE tID = " + _id;
 
                 return DAL.TransDB.Instance.ExecuteTrans(qry);
 
