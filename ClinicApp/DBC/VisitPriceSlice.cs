@@ -123,7 +123,7 @@ namespace ClinicApp.DBC
         {
             try
             {
-                string sql = "INSERT INTO VisitPriceSlice VALUES (" + _vps.sID + ",'" + (_vps.name ?? "").Replace("'", "''") + "'," + _vps.amount + ")";
+                string sql = "INSERT INTO VisitPriceSlice VALUES (" + _vps.sID + ",'" + (_vps.name ?? "").Replace("'", "''") + "'," + _vps.amount.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
                 return TransDB.Instance.ExecuteTrans(sql);
             }
             catch (Exception ex)
@@ -137,7 +137,7 @@ namespace ClinicApp.DBC
         {
             try
             {
-                string sql = "UPDATE VisitPriceSlice SET Name = '" + (_vps.name ?? "").Replace("'", "''") + "', Amount = " + _vps.amount + " WHERE SID = " + _id;
+                string sql = "UPDATE VisitPriceSlice SET Name = '" + (_vps.name ?? "").Replace("'", "''") + "', Amount = " + _vps.amount.ToString(System.Globalization.CultureInfo.InvariantCulture) + " WHERE SID = " + _id;
                 return TransDB.Instance.ExecuteTrans(sql);
             }
             catch (Exception ex)
