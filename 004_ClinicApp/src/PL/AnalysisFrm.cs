@@ -548,6 +548,7 @@ namespace ClinicApp.PL
         {
             if (e.KeyCode == Keys.Delete)
             {
+                currentMouseClickRow = dgv_analysis.CurrentRow != null ? dgv_analysis.CurrentRow.Index : -1;
                 deleteToolStripMenuItem.PerformClick();
             }
         }

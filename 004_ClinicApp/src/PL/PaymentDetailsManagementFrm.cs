@@ -246,6 +246,7 @@ namespace ClinicApp.PL
         private void dgv_paymentDeails_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Delete){
+                currentMouseClickRow = dgv_paymentDeails.CurrentRow != null ? dgv_paymentDeails.CurrentRow.Index : -1;
                 deleteToolStripMenuItem.PerformClick();
                 return;
             }

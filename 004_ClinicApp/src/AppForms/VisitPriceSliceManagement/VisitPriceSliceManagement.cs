@@ -269,6 +269,7 @@ namespace ClinicApp.PL
         {
             if (e.KeyCode == Keys.Delete)
             {
+                currentMouseClickRow = dgv_slice.CurrentRow != null ? dgv_slice.CurrentRow.Index : -1;
                 this.deleteToolStripMenuItem.PerformClick();
             }
             else

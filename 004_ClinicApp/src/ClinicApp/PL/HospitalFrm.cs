@@ -178,7 +178,10 @@ namespace ClinicApp.PL
         private void dgv_hospital_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Delete)
+            {
+                currentMouseClickRow = dgv_hospital.CurrentRow != null ? dgv_hospital.CurrentRow.Index : -1;
                 deleteToolStripMenuItem.PerformClick();
+            }
             else
                 HospitalFrm_KeyDown(sender, e);
         }

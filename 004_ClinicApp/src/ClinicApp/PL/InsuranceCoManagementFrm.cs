@@ -253,6 +253,7 @@ namespace ClinicApp.PL
         {
             if (e.KeyCode == Keys.Delete)
             {
+                currentMouseClickRow = dgv_InsuranceCo.CurrentRow != null ? dgv_InsuranceCo.CurrentRow.Index : -1;
                 deleteToolStripMenuItem.PerformClick();
             }
             else

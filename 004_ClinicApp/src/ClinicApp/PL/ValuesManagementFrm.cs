@@ -244,6 +244,7 @@ namespace ClinicApp.PL
         {
             if (e.KeyCode == Keys.Delete)
             {
+                currentMouseClickRow = dgv_data.CurrentRow != null ? dgv_data.CurrentRow.Index : -1;
                 deleteToolStripMenuItem.PerformClick();
                 return;
             }

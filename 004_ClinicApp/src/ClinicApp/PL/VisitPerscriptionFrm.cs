@@ -829,6 +829,7 @@ namespace ClinicApp.PL
         {
             if (e.KeyCode == Keys.Delete)
             {
+                currentMouseClickRow = dgv_Perscription.CurrentRow != null ? dgv_Perscription.CurrentRow.Index : -1;
                 delete_Per_toolStripMenuItem3.PerformClick();
             }
             else

@@ -205,6 +205,7 @@ namespace ClinicApp.PL
         {
             if (e.KeyCode == Keys.Delete)
             {
+                currentMouseClickRow = dgv_vistSpec.CurrentRow != null ? dgv_vistSpec.CurrentRow.Index : -1;
                 deleteToolStripMenuItem.PerformClick();
                 return;
             }

@@ -305,6 +305,7 @@ namespace ClinicApp.PL
         {
             if (e.KeyCode == Keys.Delete)
             {
+                currentMouseClickRow = dgv_userAccount.CurrentRow != null ? dgv_userAccount.CurrentRow.Index : -1;
                 deleteToolStripMenuItem.PerformClick();
                 return;
             }

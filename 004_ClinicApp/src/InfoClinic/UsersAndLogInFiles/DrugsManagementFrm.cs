@@ -198,6 +198,7 @@ namespace ClinicApp.PL
 
             if (e.KeyCode == Keys.Delete)
             {
+                currentMouseClickRow = dgv_drug.CurrentRow != null ? dgv_drug.CurrentRow.Index : -1;
                 deleteToolStripMenuItem.PerformClick();
                 return;
             }

@@ -355,6 +355,7 @@ namespace ClinicApp.PL
 
             if (e.KeyCode == Keys.Delete)
             {
+                currentMouseClickRow = dgv_review.CurrentRow != null ? dgv_review.CurrentRow.Index : -1;
                 delete_cmc_Review_toolStripMenuItem3.PerformClick();
             }
             else

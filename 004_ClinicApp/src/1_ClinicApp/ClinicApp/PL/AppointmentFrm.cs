@@ -721,6 +721,7 @@ namespace ClinicApp.PL
             switch (e.KeyCode)
             {
                 case Keys.Delete:
+                    currentMouseClickRow = dgv_app.CurrentRow != null ? dgv_app.CurrentRow.Index : -1;
                     deleteToolStripMenuItem.PerformClick();
                     break;
                 default :

@@ -623,6 +623,7 @@ namespace ClinicApp.PL
         {
             if (e.KeyCode == Keys.Delete)
             {
+                currentMouseClickRow = dgv_secAnalysis.CurrentRow != null ? dgv_secAnalysis.CurrentRow.Index : -1;
                 deleteToolStripMenuItem.PerformClick();
             }
             else

@@ -300,6 +300,7 @@ namespace ClinicApp.PL
 		{
 			if (e.KeyCode == Keys.Delete)
 			{
+				currentMouseClickRow = dgv_vaccine.CurrentRow != null ? dgv_vaccine.CurrentRow.Index : -1;
 				deleteToolStripMenuItem.PerformClick();
 			}
 			else
