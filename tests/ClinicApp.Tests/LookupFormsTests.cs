@@ -24,7 +24,7 @@ namespace ClinicApp.Tests
 
 
         /// <summary>Presses a mouse button on a row of the grid, as the user does to pick it (left) or open its menu (right).</summary>
-        private static void Press(DataGridView grid, int row, MouseButtons button = MouseButtons.Left)
+        internal static void Press(DataGridView grid, int row, MouseButtons button = MouseButtons.Left)
         {
             Rectangle cell = grid.GetCellDisplayRectangle(grid.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index, row, false);
             typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance)
@@ -75,6 +75,8 @@ namespace ClinicApp.Tests
 
                     TransDB.Instance.ExecuteTrans("INSERT INTO InsuranceDetails VALUES (1, 1, 1, N'77', 1, N'')");
                     Assert.Equal(new[] { L(237) }, Delete(form, grid, 0));
+                    grid.CurrentCell = grid.Rows[1].Cells["Name"]; // the Delete key acts on the selected row, not on the one clicked before
+                    Assert.Equal(new[] { L(236) }, TestDb.Answering(() => Raise(grid, "OnKeyDown", new KeyEventArgs(Keys.Delete)), DialogResult.No));
                     Assert.Equal(new[] { L(236), L(3) }, Delete(form, grid, 1, DialogResult.Yes));
                     Assert.Equal(new[] { "Alpha" }, Column(grid, "Name"));
                 }

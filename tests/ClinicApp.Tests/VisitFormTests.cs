@@ -98,6 +98,7 @@ namespace ClinicApp.Tests
                 boxes.AddRange(TestDb.Answering(() => Click(visit, "btn_openVisitPaymentfrm"), f =>
                 {
                     Get<TextBox>(f, "txt_discount").Text = "10";
+                    Get<TextBox>(f, "txt_info").Text = "cash";
                     DataGridView details = Get<DataGridView>(f, "dgv_PaymentDetails");
                     details.Rows[0].Cells["DetailID"].Value = 1;
                     details.Rows[0].Cells["Amount"].Value = "25";
@@ -120,19 +121,30 @@ namespace ClinicApp.Tests
                 visit = OpenVisit("update", "1", "1");
                 Assert.Equal(new[] { "cough", "bronchitis", "penicillin" }, new[] { "txt_visOffers", "txt_visDiagnosis", "txt_patSensitive" }.Select(n => Get<TextBox>(visit, n).Text));
                 List<string> shown = new List<string>();
+                boxes.AddRange(TestDb.Answering(() => Click(visit, "btn_btn_openVisitPersFrm"), f =>
+                {
+                    VisitSubFormsTests.DrugsLoaded(f);
+                    LookupFormsTests.Press(Get<DataGridView>(f, "dgv_Perscription"), 1);
+                    Get<TextBox>(f, "txt_perPCnt").Text = "2";
+                    Click(f, "btn_perSave");
+                    Click(f, "btn_save");
+                    Click(f, "btn_close");
+                }));
                 Func<DataGridView, string, string> column = (g, c) => string.Join(",", g.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[c].Value).Where(v => v != null && v.ToString() != ""));
                 foreach (var sub in new Dictionary<string, Func<Form, string>> {
                     { "btn_btn_openVisitPersFrm", f => { VisitSubFormsTests.DrugsLoaded(f); return column(Get<DataGridView>(f, "dgv_Perscription"), "drugIDName"); } },
                     { "btn_openVisitAnalysisFrm", f => column(Get<DataGridView>(f, "dgv_mainAnalysis"), "m_rVal") + "," + column(Get<DataGridView>(f, "dgv_secAnalysis"), "s_rVal") },
                     { "btn_openVisitReviewFrm", f => column(Get<DataGridView>(f, "dgv_review"), "review") },
-                    { "btn_openVisitPaymentfrm", f => Get<TextBox>(f, "txt_discount").Text + "," + Get<TextBox>(f, "txt_total").Text },
+                    { "btn_openVisitPaymentfrm", f => Get<TextBox>(f, "txt_discount").Text + "," + Get<TextBox>(f, "txt_total").Text + "," + Get<TextBox>(f, "txt_info").Text },
                     { "btn_Surgery", f => Get<ComboBox>(f, "cbx_hosName").Text + "," + Get<TextBox>(f, "txt_anesDoc").Text } })
                     boxes.AddRange(TestDb.Answering(() => Click(visit, sub.Key), f => { shown.Add(sub.Value(f)); Click(f, "btn_close"); }));
                 Assert.Empty(boxes);
-                Assert.Equal(new[] { "Aspirin,Amoxil", "13.5,80", "control", "10,115", "City Hospital,Dr. Kamal" }, shown);
+                Assert.Equal(new[] { "Aspirin,Amoxil", "13.5,80", "control", "10,115,cash", "City Hospital,Dr. Kamal" }, shown);
                 Get<TextBox>(visit, "txt_visDiagnosis").Text = "asthma";
+                Get<DateTimePicker>(visit, "dtp_visDate").Value = date.AddDays(-1);
                 Assert.Equal(new[] { new TextLabelTools().GetTextLabel(2) }, TestDb.Answering(() => Click(visit, "btn_save_close")));
-                Assert.Equal("asthma", Scalar("SELECT diagnosis FROM Visit WHERE vID = 1"));
+                Assert.Equal(new object[] { "asthma", "./Visits/1 " + date.ToString("yy-MM-dd") }, TransDB.Instance.SelectDataTable("SELECT diagnosis, aikoImgUrl FROM Visit WHERE vID = 1").Rows[0].ItemArray);
+                Assert.Equal("2", Scalar("SELECT pCnt FROM Perscription WHERE drugID = 2"));
                 Assert.Equal(new[] { 2, 2, 1, 1, 1 }, new[] { "Perscription", "ResultLab", "Review", "PaymentDetails", "Surgery" }.Select(t => Convert.ToInt32(Scalar("SELECT COUNT(*) FROM " + t))));
             }
         }
