@@ -285,12 +285,12 @@ namespace ClinicApp.PL
                 {
 
                     int sId = Convert.ToInt32(dgv_slice.Rows[currentMouseClickRow].Cells["SID"].Value);
-                    if (!VisitPriceSlice.CheckVisitPriceSliceExitsInDBTables((int)sId))
+                    if (!VisitPriceSlice.CheckVisitPriceSliceExitsInDBTables(sId))
                     {
                         DialogResult result = MessageBox.Show(tlt.GetTextLabel(242), "", MessageBoxButtons.YesNo);
                         if (result == DialogResult.Yes)
                         {
-                            if (VisitPriceSlice.DeleteVisitPriceSlice((int)sId))
+                            if (VisitPriceSlice.DeleteVisitPriceSlice(sId))
                             {
                                 MessageBox.Show(tlt.GetTextLabel(3), "", MessageBoxButtons.OK);
                                 ResetAllFields();
