@@ -567,14 +567,11 @@ namespace ClinicApp.PL
             if (dgv_mainAnalysis.Rows.Count > 0 || dgv_secAnalysis.Rows.Count > 0)
             {
                 btn_export.Enabled = false;
-                string mainTitle = tlt.GetTextLabel(49);
-                string secTitle = tlt.GetTextLabel(50);
-                string formText = this.Text;
                 t = new Thread((ThreadStart)(() =>
                 {
                     try
                     {
-                        this.Invoke(new Action(() => ExportToExcel.DrowMultiGrid(dgv_mainAnalysis, mainTitle, dgv_secAnalysis, secTitle, formText)));
+                        this.Invoke(new Action(() => ExportToExcel.DrowMultiGrid(dgv_mainAnalysis, tlt.GetTextLabel(49), dgv_secAnalysis, tlt.GetTextLabel(50), this.Text)));
                     }
                     catch (Exception ec)
                     {
