@@ -287,6 +287,22 @@ namespace ClinicApp.PL
                                         break;
                                     }
                                 }
+                                else if (dr.Cells["revDate"] == null || dr.Cells["revDate"].Value == null || string.IsNullOrEmpty(dr.Cells["revDate"].Value.ToString()))
+                                {
+                                    MessageBox.Show(tlt.GetTextLabel(30), "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                    ts_saveStatus.Text = errorOccurred;
+                                    ts_saveStatus.BackColor = Color.Red;
+                                    saved = false;
+                                    break;
+                                }
+                                else
+                                {
+                                    MessageBox.Show(tlt.GetTextLabel(31), "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                    ts_saveStatus.Text = errorOccurred;
+                                    ts_saveStatus.BackColor = Color.Red;
+                                    saved = false;
+                                    break;
+                                }
 
                             }
 
