@@ -133,18 +133,24 @@ namespace ClinicApp.Tests
                 Assert.Equal(new[] { "Glucose", "Blood urea" }, Column(dgv, "aName"));
                 Assert.Equal(true, Scalar("SELECT isMain FROM Analysis WHERE aName = 'Blood urea'"));
 
+                Type(dgv, 0, "aUnit", "mmol/l");
+                add.PerformClick();
+                Type(dgv, 2, "aName", "Creatinine");
                 Set(f, "txt__analysisNameSearch", "urea");
                 Assert.Equal("Blood urea", dgv.Rows[0].Cells["aName"].Value);
 
                 Assert.Contains("Blood urea", Exported(f));
 
-                Set(f, "txt__analysisNameSearch", "");
+                Set(f, "txt__analysisNameSearch", ""); // the search keeps the unsaved edit and row, in their order
+                Assert.Equal(new[] { "Glucose", "Blood urea", "Creatinine" }, Column(dgv, "aName"));
+                dgv.CurrentCell = dgv.Rows[0].Cells["aID"]; // back from the unit column, to right-click the rows
                 int glucose = Convert.ToInt32(dgv.Rows[0].Cells["aID"].Value);
                 TransDB.Instance.ExecuteTrans("INSERT INTO ResultLab VALUES (1, 1, " + glucose + ", '90')");
                 Assert.Equal(new[] { L(212) }, Delete(f, dgv, 0));
                 Assert.Empty(Delete(f, dgv, 1));
                 Assert.Equal(new[] { L(36) }, Save(f));
-                Assert.Equal(new[] { "Glucose" }, Column(dgv, "aName"));
+                Assert.Equal(new[] { "Glucose", "Creatinine" }, Column(dgv, "aName"));
+                Assert.Equal("mmol/l", Scalar("SELECT aUnit FROM Analysis WHERE aName = 'Glucose'"));
             }
         }
 

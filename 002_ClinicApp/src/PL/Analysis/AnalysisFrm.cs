@@ -314,14 +314,19 @@ namespace ClinicApp.PL
 
         private void txt__analysisNameSearch_TextChanged(object sender, EventArgs e)
         {
-            FillDgvData();
+            foreach (DataGridViewRow row in dgv_analysis.Rows) // the rows stay as edited: only their order and marks are reset, unnumbered new rows last
+            {
+                int id;
+                row.Cells["searchId"].Value = int.TryParse(Convert.ToString(row.Cells["aID"].Value), out id) ? id : int.MaxValue;
+                row.DefaultCellStyle.BackColor = Color.Empty;
+            }
             if (!String.IsNullOrEmpty(txt__analysisNameSearch.Text))
             {
                 serachDgv(txt__analysisNameSearch.Text);
             }
             else
             {
-                FillDgvData();
+                dgv_analysis.Sort(dgv_analysis.Columns["searchId"], ListSortDirection.Ascending);
             }
 
         }
